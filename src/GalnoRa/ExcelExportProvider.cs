@@ -337,9 +337,7 @@ namespace GalnoRa
                 }
                 app.DisplayAlerts = false;//设置Excel是否保留覆盖数据时的警告（setting whether Excel apear alarm when cover the data or not）
                 app.AlertBeforeOverwriting = false;//是否覆盖的预警设置（setting whether apear alarm when overwriting or not）
-                xBook.Save();
-                app.Save(filePath);
-                app.SaveWorkspace(filePath);
+                xBook.SaveAs(filePath);
                 app.Quit();
                 app = null;
                 return true;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using GalnoRa;
+using selreRen = GalnoRa.selreRen;
 
 namespace quanoLor.shuju
 {
@@ -545,7 +546,7 @@ dicz += System.Convert.ToDouble(ManPower.Rows[i].Cells["pCost"].Value) * (1 + Sy
             {
                 selreRen.CacheList.mach();
             }
-            machCenter a = new machCenter(bid);
+            machCenter2 a = new machCenter2(bid);
             a.upMach.TextChanged += new EventHandler(upMach_TextChanged);
             a.ShowDialog();
         }

@@ -316,16 +316,6 @@ namespace quanoLor.shuju
             MessageBox.Show("子项为《精打细算装饰ERP系统》功能，该软件无此功能，如有需要请联系蓝湾科技购买ERP，www.vendor.example");
         }
 
-        /// <summary>
-        /// 转义SQL字符串中的单引号
-        /// </summary>
-        /// <param name="value"></param>
-        /// <returns></returns>
-        private static string SqlText(string value)
-        {
-            return value == null ? "" : value.Replace("'", "''");
-        }
-
         #region 保存
         /// <summary>
         /// 保存

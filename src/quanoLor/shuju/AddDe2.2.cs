@@ -5,11 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar.Controls;
 using GalnoRa;
+using selreRen = GalnoRa.selreRen;
 using DevComponents.DotNetBar;
 
 namespace quanoLor.shuju
 {
-    public partial class AddDe2 : GalnoRa.Base
+    public partial class AddDe2 : Base
     {
         /// <summary>
         /// Doubles single quotes so a value can sit inside a single-quoted SQL literal without

@@ -2,9 +2,6 @@ using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using GalnoRa;
 using GalnoRa.selreRen;
-using quanoLor.Controls;
-using quanoLor.dinge;
-using quanoLor.fl;
 using System;
 using System.Data;
 using System.Web.Services.Protocols;
@@ -17,7 +14,7 @@ namespace quanoLor.shuju
 		
 		private void buttonX3_Click(object sender, EventArgs e)
 		{
-			AddDe2.leibie = this.comboBoxEx3.Text;
+			this.leibie = this.comboBoxEx3.Text;
 			if (string.IsNullOrEmpty(this.dRegion.Text))
 			{
 				MessageBox.Show("请选择定额工种！");

@@ -2,12 +2,13 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using GalnoRa;
+using selreRen = GalnoRa.selreRen;
 using quanoLor;
 using DevComponents.DotNetBar;
 
 namespace quanoLor.shuju
 {
-    public partial class AddDe2 : quanoLor.shuju.Base
+    public partial class AddDe2 : Base
     {
         private void tabItem2_Click(object sender, EventArgs e)//预算依据
         {

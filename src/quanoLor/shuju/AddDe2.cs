@@ -1,4 +1,5 @@
 using GalnoRa;
+using selreRen = GalnoRa.selreRen;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -12,130 +13,12 @@ namespace quanoLor.shuju
 {    
     public partial class AddDe2 : Base
     {
-        private LabelX labelX32;
-        private LabelX labelX29;
-        private LabelX labelX27;
-        private LabelX labelX16;
-        private LabelX labelX11;
-        private LabelX labelX40;
-        private LabelX labelX41;
-        private DoubleInput doubleInput2;
-        private LabelX labelX42;
-        private CheckBoxX checkBoxX4;
-        private LabelX labelX43;
-        private LabelX labelX30;
-        private LabelX labelX44;
-        private LabelX labelX45;
-        private LabelX labelX39;
-        private LabelX labelX38;
-        private LabelX labelX37;
-        private LabelX labelX36;
-        private LabelX labelX35;
-        private LabelX labelX34;
-        private LabelX labelX33;
-        private DoubleInput doubleInput1;
-        private LabelX labelX31;
-        private DoubleInput machCost;
-        private LabelX labelX12;
-        private LabelX labelX13;
-        private DoubleInput dMainCost;
-        private DoubleInput dSubCost;
-        private LabelX labelX28;
-        private DoubleInput dManpowerCost;
-        private LabelX labelX15;
-        private LabelX labelX17;
-        private DoubleInput fuzhugcb;
-        private DoubleInput dTotalCost;
-        private LabelX labelX26;
-        private LabelX labelX46;
 
-        public LabelX up;
 
-        private CheckBoxX checkBoxX3;
-        private ComboBoxEx dRegion;
-        private DoubleInput machMarket;
-        private LabelX labelX20;
-        private DoubleInput fuzhugdj;
-        private LabelX labelX25;
-        private DevComponents.DotNetBar.TabControl t;
-        private DevComponents.DotNetBar.TabControlPanel tabControlPanel7;
-        private TabItem tab1;
-        private TabControlPanel tabControlPanel9;
-        private DataGridViewX dataGridViewX1;
-        private TabItem 定额;
-        private TabControlPanel tabControlPanel4;
-        private LabelX labelX21;
-        private LabelX labelX19;
-        private ComboBoxEx comboBoxEx1;
-        private TabItem tabItem1;
-        private TabControlPanel tabControlPanel8;
-        private TabItem tab5;
-        private TabControlPanel tabControlPanel3;
-        private TabItem ta;
-        private TabControlPanel tabControlPanel2;
-        private TabItem tab2;
-        private TabControlPanel tabControlPanel5;
-        private LabelX labelX23;
-        private LabelX labelX22;
-        private ComboBoxEx comboBoxEx2;
-        private TabItem tabItem2;
-        private LabelX labelX24;
-        private TextBoxX dProfit;
-        private ComboBoxEx dUnit;
-        private DoubleInput dTotalMarket;
-        private LabelX labelX5;
-        private LabelX labelX18;
-        private ComboBoxEx dExplain;
-        private DoubleInput dManpowerMarket;
-        private LabelX labelX4;
-        private ComboBoxEx dName;
-        private LabelX labelX14;
-        private LabelX labelX3;
-        private LabelX labelX9;
-        private ComboBoxEx dSmallSort;
-        private LabelX labelX8;
-        private LabelX labelX2;
-        private ComboBoxEx dBigSort;
-        private LabelX labelX10;
-        private LabelX labelX1;
-        private DoubleInput dSubMarket;
-        private LabelX labelX6;
-        private DoubleInput dMainMarket;
-        private LabelX labelX7;
-        private CheckBoxX checkBoxX2;
-        private CheckBoxX checkBoxX1;
-        private Panel groupPanel2;
-        private ButtonX buttonX3;
-        private ButtonX buttonX1;
-        private ButtonX buttonX2;
-        private ContextMenuStrip contextMenuStrip1;
-        private ToolStripMenuItem 添加材料ToolStripMenuItem;
-        private ToolStripMenuItem 添加定额ToolStripMenuItem;
-        private ToolStripMenuItem 查看材料ToolStripMenuItem;
-        private ToolStripMenuItem 删除材料ToolStripMenuItem;
-        private ToolStripMenuItem 删除人工ToolStripMenuItem;
-        private ContextMenuStrip contextMenuStrip2;
-        private ToolStripMenuItem 添加ToolStripMenuItem;
-        private ToolStripMenuItem 删除机械ToolStripMenuItem;
-        private ContextMenuStrip contextMenuStrip3;
-        private ToolStripMenuItem 添加定额ToolStripMenuItem1;
-        private ToolStripMenuItem 删除定额ToolStripMenuItem;
-        private ToolStripMenuItem 查看定额ToolStripMenuItem;
         bool isxuan = false;
         #region 属性
-        private System.Windows.Forms.DataGridView MainMater;
-        private System.Windows.Forms.DataGridView SubMater;
-        private System.Windows.Forms.DataGridView ManPower;
-        private System.Windows.Forms.DataGridView mach;
 
-        System.Windows.Forms.RichTextBox dBudgetExplain;
-        System.Windows.Forms.RichTextBox dStructExplain;
 
-        private ToolStripMenuItem 主辅互换ToolStripMenuItem;
-        private LabelX labelX47;
-        private ComboBoxEx comboBoxEx3;
-        private LabelX labelX48;
-        private ComboBoxEx comboBoxEx4;
 
         private DataTable MainMaterDT = new DataTable();
         private DataTable SubMaterDT = new DataTable();
@@ -171,7 +54,6 @@ namespace quanoLor.shuju
         private DataGridViewTextBoxColumn mWorkerSort2 = new DataGridViewTextBoxColumn();
         private DataGridViewTextBoxColumn mWorkerSort = new DataGridViewTextBoxColumn();
         private DataGridViewTextBoxColumn mWorkerSort3 = new DataGridViewTextBoxColumn();
-        private IContainer components = null;
         #endregion
         public AddDe2()
         {

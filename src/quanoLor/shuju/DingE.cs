@@ -177,7 +177,7 @@ namespace quanoLor.shuju
             try
             {
 
-                comboBoxEx2.DataSource = smDb.Query("select rtrim(galnora) as n from sm_dku  where  group by galnora").Tables[0];
+                comboBoxEx2.DataSource = smDb.Query("select rtrim(galnora) as n from sm_dku  group by galnora").Tables[0];
                 comboBoxEx2.ValueMember = "n";
                 comboBoxEx2.DisplayMember = "n";
 

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GalnoRa;
 using System.Data.SQLite;
-using quanoLor.cailiao;
 namespace quanoLor.shuju
 {
     /// <summary>

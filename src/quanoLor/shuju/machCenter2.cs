@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using GalnoRa;
+using selreRen = GalnoRa.selreRen;
 using System.Data.SqlClient;
 using Excel = Microsoft.Office.Interop.Excel;
 using quanoLor.Properties;

@@ -1,0 +1,89 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+
+namespace GalnoRa
+{
+    /// <summary>
+    /// SQLite 数据库操作：每个实例对应一个数据库文件，文件不存在时按 schema 目录中的同名脚本建库
+    /// </summary>
+    public class SQLiteDBHelper
+    {
+        /// <summary>
+        /// 本地定额数据库
+        /// </summary>
+        public static string de = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
+        /// <summary>
+        /// 例子数据库（样板库）
+        /// </summary>
+        public static string lizi = AppDomain.CurrentDomain.BaseDirectory + @"smFile\lizi.de";
+        /// <summary>
+        /// 设置数据库（综合费用、预算级别、区域）
+        /// </summary>
+        public static string info = AppDomain.CurrentDomain.BaseDirectory + @"dll\infoys.dll";
+
+        private static readonly object createLock = new object();
+        private readonly string connectionString;
+
+        public SQLiteDBHelper(string dbPath)
+        {
+            string path = dbPath.Replace('\\', Path.DirectorySeparatorChar);
+            connectionString = "Data Source=" + path;
+            lock (createLock)
+            {
+                if (!File.Exists(path))
+                    Create(path, dbPath == de ? "de" : dbPath == lizi ? "lizi" : dbPath == info ? "info" : null);
+            }
+        }
+
+        private void Create(string path, string schema)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            if (schema == null)
+                return;
+            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema", schema + ".sql"));
+            ExecuteNonQuery(script);
+        }
+
+        public int ExecuteNonQuery(string sql)
+        {
+            return ExecuteNonQuery(sql, null);
+        }
+
+        public int ExecuteNonQuery(string sql, SQLiteParameter[] parameters)
+        {
+            using (SQLiteConnection connection = new SQLiteConnection(connectionString))
+            using (SQLiteCommand command = Command(connection, sql, parameters))
+            {
+                return command.ExecuteNonQuery();
+            }
+        }
+
+        public DataTable ExecuteDataTable(string sql)
+        {
+            return ExecuteDataTable(sql, null);
+        }
+
+        public DataTable ExecuteDataTable(string sql, SQLiteParameter[] parameters)
+        {
+            DataTable table = new DataTable();
+            using (SQLiteConnection connection = new SQLiteConnection(connectionString))
+            using (SQLiteCommand command = Command(connection, sql, parameters))
+            using (SQLiteDataAdapter adapter = new SQLiteDataAdapter(command))
+            {
+                adapter.Fill(table);
+            }
+            return table;
+        }
+
+        private static SQLiteCommand Command(SQLiteConnection connection, string sql, SQLiteParameter[] parameters)
+        {
+            connection.Open();
+            SQLiteCommand command = new SQLiteCommand(sql, connection);
+            if (parameters != null)
+                command.Parameters.AddRange(parameters);
+            return command;
+        }
+    }
+}
