@@ -34,7 +34,8 @@ namespace quanoLor.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", null);
             foreach (string dir in new[] { "smFile", "dll" })
             {
-                string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir);
+                // Joined as the program joins it (the test host's base directory may lack the slash).
+                string path = AppDomain.CurrentDomain.BaseDirectory + dir;
                 if (Directory.Exists(path))
                     Directory.Delete(path, true);
             }
