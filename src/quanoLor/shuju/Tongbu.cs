@@ -354,7 +354,7 @@ namespace quanoLor.shuju
 
                     for (int index = 0; index < dt22.Rows.Count; index++)
                     {
-                        string query = "insert into sm_d2m(pid,did,wid,manhour,pprice,perror,pprofit,premark) values" +
+                        string query = "insert into sm_d2p(id,did,wid,manhour,pprice,perror,pprofit,premark) values" +
                         "(" + "'" + dt22.Rows[index]["pid"].ToString().TrimEnd().Replace("'", "''") + "'"
                         + "," + "'" + dt22.Rows[index]["did"].ToString().TrimEnd().Replace("'", "''") + "'"
                         + "," + "'" + dt22.Rows[index]["wid"].ToString().TrimEnd().Replace("'", "''") + "'"

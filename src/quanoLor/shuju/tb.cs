@@ -64,7 +64,7 @@ namespace quanoLor.shuju
                         }
                         else
                         {
-                            sqliteH.ExecuteNonQuery("update sm_d2m set  mnum='" + dbtable.Rows[i]["mnum"].ToString().TrimEnd().Replace("'", "''") + "',mwastageratio='" + dbtable.Rows[i]["mwastageratio"].ToString().TrimEnd().Replace("'", "''") + "',mmatersort='" + dbtable.Rows[i]["mmatersort"].ToString().TrimEnd().Replace("'", "''") + "',mgivesort='" + dbtable.Rows[i]["mgivesort"].ToString().TrimEnd().Replace("'", "''") + "' where id='" + dbtable.Rows[i]["id"].ToString().TrimEnd().Replace("'", "''") + "' ");
+                            sqliteH.ExecuteNonQuery("update sm_d2m set  mnum='" + dbtable.Rows[i]["mnum"].ToString().TrimEnd().Replace("'", "''") + "',mwastageratio='" + dbtable.Rows[i]["mwastageratio"].ToString().TrimEnd().Replace("'", "''") + "',mmatersort='" + dbtable.Rows[i]["mmatersort"].ToString().TrimEnd().Replace("'", "''") + "',mgivesort='" + dbtable.Rows[i]["mgivesort"].ToString().TrimEnd().Replace("'", "''") + "' where did='" + dbtable.Rows[i]["did"].ToString().TrimEnd().Replace("'", "''") + "' and mid='" + dbtable.Rows[i]["mid"].ToString().TrimEnd().Replace("'", "''") + "' ");
                         }
                         // Invoke is needed because the labels belong to the UI thread. It also
                         // blocks until the label is set, so the lambda reads i before the loop
@@ -162,8 +162,7 @@ namespace quanoLor.shuju
             {
                 SQLiteDBHelper sqliteH = new SQLiteDBHelper(SQLiteDBHelper.de);
                 SQLiteDBHelper db = new SQLiteDBHelper(SQLiteDBHelper.lizi);
-                // Only these four columns are read. d2mh is selected because the update below
-                // matches on it.
+                // Only these four columns are read.
                 DataTable dbtable = db.ExecuteDataTable("select d2mh, did,mhid,mnum from sm_d2j");
 
                 if (dbtable.Rows.Count > 0)
@@ -180,7 +179,7 @@ namespace quanoLor.shuju
 
                         else//如果存在 更新记录
                         {
-                            sqliteH.ExecuteNonQuery("update sm_d2j set  mnum='" + dbtable.Rows[i]["mnum"].ToString().Replace("'", "''") + "' where d2mh='" + dbtable.Rows[i]["d2mh"].ToString().TrimEnd().Replace("'", "''") + "'");
+                            sqliteH.ExecuteNonQuery("update sm_d2j set  mnum='" + dbtable.Rows[i]["mnum"].ToString().Replace("'", "''") + "' where did='" + dbtable.Rows[i]["did"].ToString().TrimEnd().Replace("'", "''") + "' and mhid='" + dbtable.Rows[i]["mhid"].ToString().TrimEnd().Replace("'", "''") + "'");
                         }
                         this.Invoke(new MethodInvoker(() => {
                             label3.Text = "总计需要验证" + Convert.ToString(dbtable.Rows.Count - 1) + "条定额机械数据，已经验证完成" + i.ToString() + "条数据"; ;
