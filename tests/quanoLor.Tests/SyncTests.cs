@@ -1,0 +1,132 @@
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GalnoRa;
+using quanoLor.shuju;
+using Xunit;
+
+namespace quanoLor.Tests
+{
+    /// <summary>
+    /// 同步: Tongbu imports the server stand-in's rows of company 10000, tb copies lizi into de,
+    /// tbDe only opens.
+    /// </summary>
+    public class SyncTests
+    {
+        // Each button adds the server's rows to its local table (sm_l and sm_f in infoys.dll):
+        // materials priced for the company through sm_c2m, budget levels without bid 99.
+        [Theory]
+        [InlineData("button1", "sm_dm where mid=1 and mprofit=1.3 and mmarket=1.15", 1, "2材料数据同步完成")]
+        [InlineData("button2", "sm_d2m where did=1001", 3, "2定额数据同步完成")]
+        [InlineData("button3", "sm_mach where mhid in ('1','2')", 2, "机械1")]
+        [InlineData("button4", "sm_w where wid=2 and wname='瓦工' and wprice=320", 1, "人工4")]
+        [InlineData("button5", "info:sm_l where bid in (1,2,99)", 2, "预算级别1")]
+        [InlineData("button6", "info:sm_f where mingcheng='管理费' and bili=5 and class='1'", 1, "综合费率2")]
+        [InlineData("button7", "sm_d2p where did=1001 and wid in (2,9)", 2, "1")]
+        [InlineData("button8", "sm_d2j where did=1001 and mhid='1' and mnum=0.05", 1, "0")]
+        public void TongbuButtonImportsTheServerRows(string button, string rows, int added, string label)
+        {
+            Ui.Run(() =>
+            {
+                Tongbu f = Ui.Menu<Tongbu>("同步", "导入ERP数据");
+                string db = rows.StartsWith("info:") ? SQLiteDBHelper.info : SQLiteDBHelper.de;
+                rows = rows.Replace("info:", "");
+                // The quota labour and machinery imports keep the server's own keys (pid, d2mh),
+                // which a fresh file leaves free.
+                Exec(SQLiteDBHelper.de, "delete from sm_d2p where id in (" + Keys("select pid from sm_p") + ")");
+                Exec(SQLiteDBHelper.de, "delete from sm_d2j where d2mh in (" + Keys("select d2mh from sm_demach") + ")");
+                int before = Count(db, rows);
+                Ui.Get<Button>(f, button).PerformClick();
+                Ui.WaitFor(() => Ui.Get<Label>(f, "label1").Text == label && !Busy(f));
+                Assert.Equal(before + added, Count(db, rows));
+            });
+        }
+
+        [Fact]
+        public void TongbuButton9UpdatesLocalMaterialsWithTheCompanyPrices()
+        {
+            Ui.Run(() =>
+            {
+                Tongbu f = Ui.Menu<Tongbu>("同步", "导入ERP数据");
+                string name = Guid.NewGuid().ToString("N");
+                // mid 2 has a company price on the server, mid 3 has none.
+                Exec(SQLiteDBHelper.de, "insert into sm_dm(mid,mname,mprofit,mmarket) values(2,'" + name + "',0,0),(3,'" + name + "',0,0)");
+                Ui.Get<Button>(f, "button9").PerformClick();
+                Ui.WaitFor(() => !Busy(f));
+                Assert.Equal(1, Count(SQLiteDBHelper.de, "sm_dm where mname='" + name + "' and mid=2 and mprofit=1.25 and mmarket=1.05"));
+                Assert.Equal(1, Count(SQLiteDBHelper.de, "sm_dm where mname='" + name + "' and mid=3 and mprofit=0 and mmarket=0"));
+            });
+        }
+
+        [Fact]
+        public void TbCopiesLiziIntoDeInsertingNewRowsAndUpdatingTheRowsFound()
+        {
+            Ui.Run(() =>
+            {
+                // a: rows only lizi holds; b: rows de already holds, its link rows under keys
+                // (id, d2mh) unlike lizi's.
+                int a = new Random().Next(100000000, 900000000), b = a + 1;
+                string de = SQLiteDBHelper.de, lizi = SQLiteDBHelper.lizi;
+                Exec(lizi, $"insert into sm_d(did,dname) values({a},'新'),({b},'改')");
+                Exec(lizi, $"insert into sm_d2m(did,mid,mnum) values({a},{a},1),({b},{b},2)");
+                Exec(lizi, $"insert into sm_d2p(did,wid,manhour) values({a},{a},1),({b},{b},2)");
+                Exec(lizi, $"insert into sm_d2j(did,mhid,mnum) values({a},'{a}',1),({b},'{b}',2)");
+                Exec(lizi, $"insert into sm_dm(mid,mname) values({a},'新'),({b},'改')");
+                Exec(lizi, $"insert into sm_w(wid,wname,wprice) values({a},'新',1),({b},'改',2)");
+                Exec(lizi, $"insert into sm_mach(mhid,mname) values('{a}','新'),('{b}','改')");
+                Exec(de, $"insert into sm_d(did,dname) values({b},'旧')");
+                Exec(de, $"insert into sm_d2m(id,did,mid,mnum) values({b},{b},{b},0)");
+                Exec(de, $"insert into sm_d2p(did,wid,manhour) values({b},{b},0)");
+                Exec(de, $"insert into sm_d2j(d2mh,did,mhid,mnum) values({b},{b},'{b}',0)");
+                Exec(de, $"insert into sm_dm(mid,mname) values({b},'旧')");
+                Exec(de, $"insert into sm_w(wid,wname,wprice) values({b},'旧',0)");
+                Exec(de, $"insert into sm_mach(mhid,mname) values('{b}','旧')");
+                tb f = Ui.Menu<tb>("同步", "同步到最新价格");
+                Ui.Get<Button>(f, "button1").PerformClick();
+                Ui.WaitFor(() => Ui.Get<Label>(f, "label9").Text == "同步完成", 60000);
+                foreach (string rows in new[] {
+                    $"sm_d where did={a} and dname='新'", $"sm_d where did={b} and dname='改'",
+                    $"sm_d2m where did={a} and mid={a} and mnum=1", $"sm_d2m where did={b} and mid={b} and mnum=2",
+                    $"sm_d2p where did={a} and wid={a} and manhour=1", $"sm_d2p where did={b} and wid={b} and manhour=2 and pprice=2",
+                    $"sm_d2j where did={a} and mhid='{a}' and mnum=1", $"sm_d2j where did={b} and mhid='{b}' and mnum=2",
+                    $"sm_dm where mid={a} and mname='新'", $"sm_dm where mid={b} and mname='改'",
+                    $"sm_w where wid={a} and wname='新'", $"sm_w where wid={b} and wname='旧' and wprice=2",
+                    $"sm_mach where mhid='{a}' and mname='新'", $"sm_mach where mhid='{b}' and mname='改'" })
+                    Assert.True(Count(de, rows) == 1, rows);
+            });
+        }
+
+        [Fact]
+        public void TbDeOpens()
+        {
+            Ui.Run(() =>
+            {
+                tbDe f = Ui.Menu<tbDe>("同步", "同步定额");
+                Assert.True(f.Visible);
+                Assert.Empty(f.Controls);
+            });
+        }
+
+        static bool Busy(Form f)
+        {
+            return Enumerable.Range(1, 5).Any(i => Ui.Get<BackgroundWorker>(f, "backgroundWorker" + i).IsBusy);
+        }
+
+        static string Keys(string serverSql)
+        {
+            return string.Join(",", smDb.Query(serverSql).Tables[0].Rows.Cast<DataRow>().Select(r => "'" + r[0] + "'"));
+        }
+
+        static int Count(string db, string rows)
+        {
+            return Convert.ToInt32(new SQLiteDBHelper(db).ExecuteDataTable("select count(*) from " + rows).Rows[0][0]);
+        }
+
+        static void Exec(string db, string sql)
+        {
+            new SQLiteDBHelper(db).ExecuteNonQuery(sql);
+        }
+    }
+}
