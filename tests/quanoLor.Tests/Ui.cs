@@ -144,7 +144,8 @@ namespace quanoLor.Tests
                 {
                     Messages.Add((string)text.GetValue(f));
                     DialogResult answer = Answers.Count > 0 ? Answers.Dequeue() : DialogResult.None;
-                    Button button = f.Controls.OfType<Button>().FirstOrDefault(b => answer == DialogResult.None || b.DialogResult == answer)
+                    // Mono's message box buttons carry no usable DialogResult: match by caption.
+                    Button button = f.Controls.OfType<Button>().FirstOrDefault(b => answer == DialogResult.None || b.Text == answer.ToString())
                         ?? f.Controls.OfType<Button>().First();
                     button.PerformClick();
                 }
