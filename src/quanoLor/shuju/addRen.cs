@@ -34,6 +34,7 @@ namespace quanoLor.shuju
         }
         private bool cha = false;
         private string wid = null;
+        private string wname = null;
         /// <summary>
         /// wid picks the sm_w row to edit. cha must be false for the save button to write anything.
         /// </summary>
@@ -54,7 +55,7 @@ namespace quanoLor.shuju
                 // outside the spinner's 0 to 99999 range leaves only that control at its default.
                 try
                 {
-                    this.textBoxX1.Text = dt.Rows[0]["wname"].ToString().Trim();
+                    this.textBoxX1.Text = wname = dt.Rows[0]["wname"].ToString().Trim();
                 }
                 catch { }
                 try
@@ -86,7 +87,8 @@ namespace quanoLor.shuju
                 // The other tables are touched only after the sm_w row was actually changed.
                 if (sh.ExecuteNonQuery(sql) > 0)
                 {
-                    sh.ExecuteNonQuery("update sm_d set dregion='" + textBoxX1.Text.Replace("'", "''") + "'");
+                    // Renames the trade of the quotas that carried the old name.
+                    sh.ExecuteNonQuery("update sm_d set dregion='" + textBoxX1.Text.Replace("'", "''") + "' where dregion='" + wname.Replace("'", "''") + "'");
                     // Copies the new daily wage into the sm_d2p rows of the same wid.
                     sh.ExecuteNonQuery("update sm_d2p set pprice='" + doubleInput2.Value + "' where wid='" + wid.Replace("'", "''") + "'");
                     this.Close();

@@ -182,6 +182,9 @@ namespace quanoLor.shuju
             sib7.Name = "beizhu2";
             sib7.HeaderText = "费用计算表达式";
             sib7.Width = 190;
+            // Without this, Mono adds its own columns for dt ahead of these, and edits reach
+            // dataGridViewX1_CellEndEdit with the wrong column indexes.
+            this.dataGridViewX1.AutoGenerateColumns = false;
             this.dataGridViewX1.DataSource = dt;
             this.dataGridViewX1.Columns.Clear();
             // The order of this array fixes the column indexes that dataGridViewX1_CellEndEdit
