@@ -82,7 +82,7 @@ namespace quanoLor.Tests
                 DataGridView g = Ui.Get<DataGridView>(m, "dataGridViewX1");
 
                 Select(m, Row(m, name));
-                Ui.Answers.Enqueue(No);
+                Ui.Answers.Enqueue(DialogResult.No);
                 Click(m, "删除设备ToolStripMenuItem");
                 Assert.Equal("确定删除" + name + ",", Ui.Messages.Single());
                 Assert.Equal(1, Lizi("select * from sm_mach where mName=@p", name).Rows.Count);
@@ -306,8 +306,9 @@ namespace quanoLor.Tests
                 string kid = Ui.Get<string>(z, "kid");
                 int n = Fees(kid).Rows.Count;
                 string sm = g.Rows[2].Cells["sm"].Value.ToString();
+                string id = g.Rows[2].Cells["xuhao"].Value.ToString();
                 Press(z, 2);
-                Ui.Answers.Enqueue(No);
+                Ui.Answers.Enqueue(DialogResult.No);
                 Ui.Get<ToolStripMenuItem>(z, "删除行ToolStripMenuItem").PerformClick();
                 Assert.Equal("确定删除(" + sm + ")", Ui.Messages.Single());
                 Assert.Equal(n, Fees(kid).Rows.Count);
@@ -315,7 +316,7 @@ namespace quanoLor.Tests
                 Ui.Get<ToolStripMenuItem>(z, "删除行ToolStripMenuItem").PerformClick();
                 Reloaded(z);
                 Assert.Equal(n - 1, Fees(kid).Rows.Count);
-                Assert.Empty(Fees(kid).Select("shuoming='" + sm + "'"));
+                Assert.Empty(Fees(kid).Select("id=" + id));
                 Assert.Equal(n - 1, g.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow));
             });
         }
@@ -356,11 +357,6 @@ namespace quanoLor.Tests
 
         // ---------- helpers ----------
 
-        /// <summary>
-        /// The answer that presses a message box's No button: Mono gives that button DialogResult.Cancel,
-        /// and Ui presses the button whose DialogResult matches (an unmatched No presses Yes).
-        /// </summary>
-        const DialogResult No = DialogResult.Cancel;
 
         static void Machine(string name)
         {
