@@ -29,7 +29,8 @@ namespace GalnoRa
         public SQLiteDBHelper(string dbPath)
         {
             string path = dbPath.Replace('\\', Path.DirectorySeparatorChar);
-            connectionString = "Data Source=" + path;
+            // The forms' background workers write the same file at once: wait for a lock instead of failing.
+            connectionString = "Data Source=" + path + ";BusyTimeout=30000";
             lock (createLock)
             {
                 if (!File.Exists(path))
