@@ -1230,7 +1230,7 @@ namespace quanoLor.shuju
                     // AND binds tighter than OR. A row therefore passes if it meets every
                     // condition before the OR, or every condition after it. The part after '|' is
                     // the sort order.
-                    string str = "s2 ='" + this.mClassfy.Text + "' and bigSort='" + bigSort.Text + "' and smallsort='" + smallsort.Text + "' and mSort='" + mClassfy.Text + "'   or  smallsort like '%" + smallsort.Text + "%' and bigsort like '%" + bigSort.Text + "%' and s2='" + mClassfy.Text + "' and  mSort like '" + mSort.Text + "%'|s2,s1,mhit,mSort,name";
+                    string str = "s2 ='" + this.mClassfy.Text + "' and bigSort='" + bigSort.Text + "' and smallsort='" + smallsort.Text + "' and mSort='" + mSort.Text + "'   or  smallsort like '%" + smallsort.Text + "%' and bigsort like '%" + bigSort.Text + "%' and s2='" + mClassfy.Text + "' and  mSort like '" + mSort.Text + "%'|s2,s1,mhit,mSort,name";
                     if (!tabSql.Contains(str))
                     {
                         tabSql.Add(str);
@@ -1446,16 +1446,16 @@ namespace quanoLor.shuju
             // in the background.
             if (xz.t)
             {
-                SQLiteDBHelper sd = new SQLiteDBHelper(SQLiteDBHelper.lizi);
+                SQLiteDBHelper sd = new SQLiteDBHelper(SQLiteDBHelper.de);
                 for (int i = 0; i < dataGridViewX1.SelectedRows.Count; i++)
                 {
-                    string ide = getRowsDid();
+                    string ide = dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString().Trim();
                     if (ide != "")
                     {
                     // xz.d is a percentage of the current cost: 110 turns a cost of 50 into 55,
                     // and 90 turns it into 45. Dividing by 100.0 keeps the fraction when d is an
-                    // integer, so 95 gives 0.95 rather than 0. Every selected row is updated, but
-                    // only while the last row pressed has a mid.
+                    // integer, so 95 gives 0.95 rather than 0. Selected heading rows (no mid) are
+                    // skipped.
                     sd.ExecuteNonQuery("update sm_dm set mcost=mcost*(" + xz.d / 100.0 + ")  where mid ='" + sqlText(dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString()) + "'");
                     }
                 }

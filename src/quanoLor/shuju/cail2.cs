@@ -897,7 +897,7 @@ namespace quanoLor.shuju
                     // The part after '|' is the sort order.
                     string ts = "s2 ='" + mClassfy.Text + "' and bigSort='" + bigSort.Text
                         + "' and smallsort='" + smallsort.Text
-                        + "' and mSort='" + mClassfy.Text + "'   or  "
+                        + "' and mSort='" + mSort.Text + "'   or  "
                         + "smallsort like '%" + smallsort.Text + "%' and bigsort like '%" + bigSort.Text
                         + "%' and s2='" + mClassfy.Text + "' and  mSort like '" + mSort.Text + "%'|s2,s1,mhit,mSort,name";
                     if (!tabSql.Contains(ts))
@@ -1397,7 +1397,7 @@ namespace quanoLor.shuju
 
                 for (int i = 0; i < dataGridViewX1.SelectedRows.Count; i++)
                 {
-                    if (getRowsDid() != "")
+                    if (dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString().Trim() != "")
                     {
                         // b.d is a percentage of the current cost. 110 gives mcost * 1.1, and 90
                         // gives mcost * 0.9.

@@ -485,6 +485,7 @@ namespace quanoLor.shuju
                         Random r = new Random();
                         Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
                         mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+                        sh.ExecuteNonQuery("insert into sm_dm(mid) values('" + mid + "')");
                     }
                 }
                 else

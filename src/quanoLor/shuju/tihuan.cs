@@ -374,7 +374,7 @@ namespace quanoLor.shuju {
                 string bcai = MainMater.Rows[iRows].Cells["mid"].Value.ToString().TrimEnd();
                 SQLiteDBHelper shd = new SQLiteDBHelper(SQLiteDBHelper.de);
                 // Both mids are quoted through SqlText before going into the statement.
-                shd.ExecuteNonQuery("update sm_d2m set mid='" + SqlText(icai) + "' where mid='" + SqlText(bcai) + "'");
+                shd.ExecuteNonQuery("update sm_d2m set mid='" + SqlText(icai) + "' where mid='" + SqlText(bcai) + "' and did='" + SqlText(bid) + "'");
 
                 // Reloads the upper grid so the new material's price and subtotal come from the
                 // query above.
