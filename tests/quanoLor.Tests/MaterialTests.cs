@@ -1,0 +1,420 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using GalnoRa;
+using GalnoRa.selreRen;
+using quanoLor.shuju;
+using Xunit;
+
+namespace quanoLor.Tests
+{
+    /// <summary>
+    /// Materials: the catalogues cail (sm.de) and cail2 (lizi.de), the material editors decailiao
+    /// and decailiao2, the price dialog bili and the replacement form tihuan.
+    /// </summary>
+    public class MaterialTests
+    {
+        static long seq = DateTime.Now.Ticks / 100000 % 100000000; // mids stay unique if the files outlive a run
+        static readonly string De = SQLiteDBHelper.de, Lizi = SQLiteDBHelper.lizi;
+
+        static DataTable Sql(string db, string sql, params object[] values)
+        {
+            SQLiteParameter[] ps = values.Select((v, i) => new SQLiteParameter("@p" + i, v)).ToArray();
+            if (sql.StartsWith("select"))
+                return new SQLiteDBHelper(db).ExecuteDataTable(sql, ps);
+            new SQLiteDBHelper(db).ExecuteNonQuery(sql, ps);
+            return null;
+        }
+
+        /// <summary>Inserts a material (profit 25 %, market = quota price) and returns its mid.</summary>
+        static string Mat(string db, string cls, string big, string small, string msort, string name, string brand, double cost)
+        {
+            string mid = (7000000000 + (++seq)).ToString();
+            Sql(db, "insert into sm_dm(mid,mClassfy,bigSort,smallSort,mSort,mName,mBrand,mUnitsS,mCost,mProfit,mMarket) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,'块',@p7,1.25,1)",
+                mid, cls, big, small, msort, name, brand, cost);
+            return mid;
+        }
+
+        static string Tag() { return Guid.NewGuid().ToString("N").Substring(0, 6); }
+
+        static T Get<T>(object f, string name) { return Ui.Get<T>(f, name); }
+        static DataGridView Grid(Form f) { return Get<DataGridView>(f, "dataGridViewX1"); }
+        static ToolStripMenuItem Item(Form f, string name) { return Get<ToolStripMenuItem>(f, name); }
+
+        static void Idle(Form f)
+        {
+            BackgroundWorker w = Get<BackgroundWorker>(f, "backgroundWorker1");
+            Ui.WaitFor(() => !w.IsBusy);
+            Ui.Pump(100);
+        }
+
+        /// <summary>Back to 全部 (the filter list is shared by every window): reloads from the database.</summary>
+        static void All(Form f)
+        {
+            Idle(f);
+            Get<RadioButton>(f, "radioName").Checked = true;
+            Get<RadioButton>(f, "radioButton1").Checked = true;
+            Idle(f);
+        }
+
+        static List<string> Names(Form f)
+        {
+            return Grid(f).Rows.Cast<DataGridViewRow>().Where(r => r.Cells["mid"].Value.ToString() != "")
+                .Select(r => r.Cells["name"].Value.ToString()).ToList();
+        }
+
+        static int Row(Form f, string column, string value)
+        {
+            return Grid(f).Rows.Cast<DataGridViewRow>().First(r => r.Cells[column].Value.ToString() == value).Index;
+        }
+
+        /// <summary>Presses a grid row with the mouse (the form records it as the picked row).</summary>
+        static void Press(Form f, int row, string grid = "dataGridViewX1")
+        {
+            Ui.Call(f, grid + "_CellMouseDown", Get<DataGridView>(f, grid),
+                new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
+        }
+
+        static void Select(Form f, params string[] names)
+        {
+            Grid(f).ClearSelection();
+            foreach (string n in names)
+                Grid(f).Rows[Row(f, "name", n)].Selected = true;
+        }
+
+        static void Click(Form f, string button) { Get<Button>(f, button).PerformClick(); }
+
+        static Form OpenCatalogue(bool de)
+        {
+            Form f = de ? (Form)Ui.Menu<cail>("材料", "材料中心") : Ui.Menu<cail2>("材料", "材料库");
+            All(f);
+            return f;
+        }
+
+        // ---------- cail / cail2: browse and filter ----------
+
+        void FiltersCatalogue(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi, cls = "类" + t;
+            Mat(db, cls, "地砖" + t, "抛光" + t, "800" + t, "抛光砖 " + t, "品A" + t, 50);
+            Mat(db, cls, "地砖" + t, "仿古" + t, "800" + t, "仿古砖 " + t, "品B" + t, 40);
+            Mat(db, cls, "墙砖" + t, "釉面" + t, "300" + t, "釉面砖 " + t, "品A" + t, 30);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(de);
+                Assert.Contains("釉面砖 " + t, Names(f));
+                Assert.True(Names(f).Count >= 3);
+
+                Get<RadioButton>(f, "radioClass").Checked = true;
+                Get<ComboBox>(f, "mClassfy").Text = cls;
+                Assert.Equal(3, Names(f).Count);
+                Get<ComboBox>(f, "bigSort").Text = "地砖" + t;
+                Get<ComboBox>(f, "mSort").Text = "800" + t;
+                Assert.Equal(new[] { "仿古砖 " + t, "抛光砖 " + t }, Names(f).OrderBy(n => n));
+                Get<ComboBox>(f, "smallsort").Text = "抛光" + t;
+                Assert.Equal(new[] { "抛光砖 " + t }, Names(f));
+
+                Get<RadioButton>(f, "radioBrand").Checked = true;
+                Get<ComboBox>(f, "comboBoxEx3").Text = "品A" + t;
+                Assert.Equal(new[] { "抛光砖 " + t, "釉面砖 " + t }, Names(f).OrderBy(n => n));
+
+                Get<RadioButton>(f, "radioName").Checked = true;
+                Get<TextBox>(f, "textBoxX1").Text = "砖 " + t;
+                Assert.Equal(3, Names(f).Count);
+                Get<TextBox>(f, "textBoxX1").Text = "仿古 " + t;
+                Assert.Equal(new[] { "仿古砖 " + t }, Names(f));
+                All(f);
+            });
+        }
+
+        [Fact]
+        public void CentreFiltersCatalogueByTypeBrandAndNameWords() { FiltersCatalogue(true); }
+
+        [Fact]
+        public void LibraryFiltersCatalogueByTypeBrandAndNameWords() { FiltersCatalogue(false); }
+
+        // ---------- add, edit, view through the editors ----------
+
+        void AddsEditsAndViews(bool de)
+        {
+            string t = Tag();
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(de);
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Assert.Equal("添加材料", d.Text);
+                    Get<ComboBox>(d, "mName").Text = "新材料" + t;
+                    Get<ComboBox>(d, "mUnitsS").Text = "米";
+                    Get<DevComponents.Editors.DoubleInput>(d, "mcost").Value = 30;
+                    Click(d, "buttonX1");
+                });
+                Item(f, "增加ToolStripMenuItem").PerformClick();
+                Idle(f);
+                foreach (string db in de ? new[] { De, Lizi } : new[] { Lizi })
+                    Assert.Equal(30.0, Convert.ToDouble(Sql(db, "select mCost from sm_dm where mName=@p0", "新材料" + t).Rows[0][0]));
+                Assert.Contains("新材料" + t, Names(f));
+
+                Press(f, Row(f, "name", "新材料" + t));
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Assert.Equal("新材料" + t, Get<ComboBox>(d, "mName").Text);
+                    Get<ComboBox>(d, "mName").Text = "改名" + t;
+                    Click(d, "buttonX1");
+                });
+                Item(f, "修改ToolStripMenuItem").PerformClick();
+                Idle(f);
+                Assert.Contains("改名" + t, Names(f));
+                Assert.Equal(1, Sql(Lizi, "select * from sm_dm where mName=@p0", "改名" + t).Rows.Count);
+
+                Press(f, Row(f, "name", "改名" + t));
+                bool viewed = false;
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Assert.Equal("改名" + t, Get<ComboBox>(d, "mName").Text);
+                    Assert.False(Get<Button>(d, "buttonX1").Visible);
+                    viewed = true;
+                    d.Close();
+                });
+                Item(f, "查看2ToolStripMenuItem").PerformClick();
+                Assert.True(viewed);
+            });
+        }
+
+        [Fact]
+        public void CentreAddsEditsAndViewsMaterial() { AddsEditsAndViews(true); }
+
+        [Fact]
+        public void LibraryAddsEditsAndViewsMaterial() { AddsEditsAndViews(false); }
+
+        // ---------- delete ----------
+
+        void DeletesUnusedAndRefusesQuotaMaterial(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi;
+            string used = Mat(db, "删类" + t, "", "", "", "用中" + t, "", 10);
+            string free = Mat(db, "删类" + t, "", "", "", "空闲" + t, "", 10);
+            Sql(db, "insert into sm_d2m(did,mid,mNum) values(1,@p0,1)", used);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(de);
+                Select(f, "用中" + t, "空闲" + t);
+                Press(f, Row(f, "name", "空闲" + t));
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                if (de)
+                    Ui.Call(f, "删除ToolStripMenuItem_Click", null, EventArgs.Empty); // the item is hidden in cail
+                else
+                    Item(f, "删除ToolStripMenuItem").PerformClick();
+                Ui.Pump();
+                Assert.StartsWith("确定删除", Ui.Messages[0]);
+                Assert.StartsWith("用中" + t + "属于定额中使用的材料，可以修改不能删除", Ui.Messages[1]);
+                Assert.Equal(1, Sql(db, "select * from sm_dm where mid=@p0", used).Rows.Count);
+                Assert.Equal(0, Sql(db, "select * from sm_dm where mid=@p0", free).Rows.Count);
+                Item(f, "刷新ToolStripMenuItem").PerformClick();
+                Idle(f);
+                Assert.DoesNotContain("空闲" + t, Names(f));
+                Assert.Contains("用中" + t, Names(f));
+            });
+        }
+
+        [Fact]
+        public void CentreDeletesUnusedMaterialAndRefusesOneUsedByAQuota() { DeletesUnusedAndRefusesQuotaMaterial(true); }
+
+        [Fact]
+        public void LibraryDeletesUnusedMaterialAndRefusesOneUsedByAQuota() { DeletesUnusedAndRefusesQuotaMaterial(false); }
+
+        // ---------- price adjustment (bili) ----------
+
+        /// <summary>
+        /// Every selected material (not the last pressed row) gets the percentage, in the
+        /// catalogue's own database, and the reloaded grid shows it; non-admins have no menu item.
+        /// </summary>
+        void AdjustsSelectedPrices(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi, cls = "调价" + t;
+            string a = Mat(db, cls, "", "", "", "甲" + t, "", 50);
+            string b = Mat(db, cls, "", "", "", "乙" + t, "", 40);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(de);
+                Select(f, "甲" + t, "乙" + t);
+                Press(f, Row(f, "mSort", cls)); // the category heading row
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Get<DevComponents.Editors.IntegerInput>(d, "integerInput1").Value = 110;
+                    Click(d, "buttonX1");
+                });
+                Item(f, "调整材料价格ToolStripMenuItem").PerformClick();
+                Idle(f);
+                Assert.Equal(55.0, Convert.ToDouble(Sql(db, "select mCost from sm_dm where mid=@p0", a).Rows[0][0]), 6);
+                Assert.Equal(44.0, Convert.ToDouble(Sql(db, "select mCost from sm_dm where mid=@p0", b).Rows[0][0]), 6);
+                Assert.Equal(55.0, Convert.ToDouble(Grid(f).Rows[Row(f, "name", "甲" + t)].Cells["cost"].Value), 6);
+                f.Close();
+
+                UserInfo.Level = "user";
+                try
+                {
+                    Form g = OpenCatalogue(de);
+                    Assert.False(Item(g, "调整材料价格ToolStripMenuItem").Available);
+                }
+                finally { UserInfo.Level = "admin"; }
+            });
+        }
+
+        [Fact]
+        public void CentreAdjustsPricesOfEverySelectedMaterialAdminOnly() { AdjustsSelectedPrices(true); }
+
+        [Fact]
+        public void LibraryAdjustsPricesOfEverySelectedMaterialAdminOnly() { AdjustsSelectedPrices(false); }
+
+        // ---------- quota mode: adding to the quota being edited ----------
+
+        /// <summary>Opens the picker the way the quota editor's 添加材料 does (AddDe.3.cs / AddDe2.3.cs).</summary>
+        static Form QuotaPicker(bool de, int k, string bid, List<string> notes)
+        {
+            try { CacheList.Mater(); CacheList.subMater(); } catch { }
+            Form f;
+            Label updinge;
+            if (de) { cail c = new cail(k, bid); f = c; updinge = c.updinge; }
+            else { cail2 c = new cail2(k, bid); f = c; updinge = c.updinge; }
+            f.Text = "定额材料添加中心";
+            f.Show();
+            updinge.TextChanged += (s, e) => notes.Add(updinge.Text);
+            All(f);
+            return f;
+        }
+
+        void AddsToQuota(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi;
+            string mid = Mat(db, "定额用" + t, "", "", "", "主辅" + t, "", 20);
+            string bid = (8000000000 + (++seq)).ToString();
+            Ui.Run(() =>
+            {
+                List<string> notes = new List<string>();
+                Form main = QuotaPicker(de, 1, bid, notes);
+                Assert.Equal("加入定额", Item(main, "加入预算书ToolStripMenuItem").Text);
+                Assert.Equal("主材", Get<ComboBox>(main, "materSort").Text);
+                Press(main, Row(main, "name", "主辅" + t));
+                Item(main, "加入预算书ToolStripMenuItem").PerformClick();
+                DataRow added = CacheList.CacheDt.Select("did='" + bid + "'").Single();
+                Assert.Equal(mid, added["mid"].ToString());
+                Assert.Equal("乙供", added["mGiveSort"].ToString());
+                Assert.Single(notes);
+                Item(main, "加入预算书ToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "材料已经添加" }, Ui.Messages);
+                Assert.Single(CacheList.CacheDt.Select("did='" + bid + "'"));
+
+                Form aux = QuotaPicker(de, 2, bid, notes);
+                Assert.Equal("辅材", Get<ComboBox>(aux, "materSort").Text);
+                Get<ComboBox>(aux, "giveSort").Text = "成品";
+                int row = Row(aux, "name", "主辅" + t);
+                Press(aux, row); // a double-click presses the row first
+                Ui.Call(aux, "dataGridViewX1_CellMouseDoubleClick", Grid(aux),
+                    new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
+                DataRow sub = CacheList.CacheSub.Select("did='" + bid + "'").Single();
+                Assert.Equal("成品", sub["mGiveSort"].ToString());
+                Assert.Equal("辅材", sub["mMaterSort"].ToString());
+            });
+        }
+
+        [Fact]
+        public void CentreAddsMaterialToQuotaAsMainOrAuxiliaryOnce() { AddsToQuota(true); }
+
+        [Fact]
+        public void LibraryAddsMaterialToQuotaAsMainOrAuxiliaryOnce() { AddsToQuota(false); }
+
+        // ---------- budget area mode ----------
+
+        [Fact]
+        public void CentreAddsSelectedMaterialsToBudgetAreaOnce()
+        {
+            string t = Tag();
+            string a = Mat(De, "预算" + t, "", "", "", "预一" + t, "", 10);
+            string b = Mat(De, "预算" + t, "", "", "", "预二" + t, "", 10);
+            Ui.Run(() =>
+            {
+                cail f = new cail("客厅" + t, "地面" + t, "");
+                f.Show();
+                All(f);
+                Assert.Equal("加入预算", Item(f, "加入预算书ToolStripMenuItem").Text);
+                Select(f, "预一" + t, "预二" + t);
+                Item(f, "加入预算书ToolStripMenuItem").PerformClick();
+                DataTable rows = Sql(De, "select oid,sort2,b2,mgivesort from p_ysh where sortname=@p0 order by sort2", "客厅" + t);
+                Assert.Equal(2, rows.Rows.Count);
+                Assert.Equal(new[] { "1", "2" }, rows.Rows.Cast<DataRow>().Select(r => r["sort2"].ToString()));
+                Assert.Equal("乙供材料", rows.Rows[0]["mgivesort"].ToString());
+                Assert.Equal("地面" + t, rows.Rows[0]["b2"].ToString());
+
+                Select(f, "预一" + t);
+                Item(f, "加入预算书ToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "该区域已经包含此材料，相同区域不能重复添加同一材料！" }, Ui.Messages);
+                Assert.Equal(2, Sql(De, "select * from p_ysh where sortname=@p0", "客厅" + t).Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void LibraryAddsSelectedMaterialsToBudgetAreaOnce()
+        {
+            string t = Tag();
+            Mat(Lizi, "预算" + t, "", "", "", "预一" + t, "", 10);
+            Ui.Run(() =>
+            {
+                cail2 f = new cail2("卧室" + t);
+                f.Show();
+                All(f);
+                Select(f, "预一" + t);
+                Item(f, "加入预算书ToolStripMenuItem").PerformClick();
+                Item(f, "加入预算书ToolStripMenuItem").PerformClick();
+                DataTable rows = Sql(De, "select sortorder,mgivesort from p_ysh where sortname=@p0", "卧室" + t);
+                Assert.Equal(1, rows.Rows.Count);
+                Assert.Equal("99", rows.Rows[0]["sortorder"].ToString());
+            });
+        }
+
+        // ---------- cail2: clear the library ----------
+
+        [Fact]
+        public void LibraryClearsMaterialsOnlyWithoutQuotasAdminOnly()
+        {
+            string t = Tag();
+            string mid = Mat(Lizi, "清空" + t, "", "", "", "清" + t, "", 10);
+            Sql(Lizi, "insert into sm_d(did,dName) values(@p0,@p1)", 8900000000 + (++seq), "清空定额" + t);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(false);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Item(f, "清空材料库ToolStripMenuItem").PerformClick();
+                Assert.Equal(new[] { "你确实要清空材料库吗", "请先删除定额库" }, Ui.Messages);
+                Assert.Equal(1, Sql(Lizi, "select * from sm_dm where mid=@p0", mid).Rows.Count);
+
+                // With no quota left the library empties (the quotas are put back afterwards).
+                DataTable quotas = Sql(Lizi, "select * from sm_d");
+                Sql(Lizi, "delete from sm_d");
+                try
+                {
+                    Ui.Answers.Enqueue(DialogResult.Yes);
+                    Item(f, "清空材料库ToolStripMenuItem").PerformClick();
+                    Idle(f);
+                    Assert.Equal(0, Sql(Lizi, "select * from sm_dm").Rows.Count);
+                    Assert.Empty(Names(f));
+                }
+                finally
+                {
+                    foreach (DataRow r in quotas.Rows)
+                        Sql(Lizi, "insert into sm_d(" + string.Join(",", quotas.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + ") values("
+                            + string.Join(",", quotas.Columns.Cast<DataColumn>().Select(c => "@p" + c.Ordinal)) + ")", r.ItemArray);
+                }
+                f.Close();
+
+                UserInfo.Level = "user";
+                try { Assert.False(Item(OpenCatalogue(false), "清空材料库ToolStripMenuItem").Available); }
+                finally { UserInfo.Level = "admin"; }
+            });
+        }
+    }
+}
