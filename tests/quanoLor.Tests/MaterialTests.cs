@@ -173,14 +173,15 @@ namespace quanoLor.Tests
 
                 Press(f, Row(f, "name", "改名" + t));
                 bool viewed = false;
+                string name = null;
                 Ui.Dialogs.Enqueue(d =>
                 {
-                    Assert.Equal("改名" + t, Get<ComboBox>(d, "mName").Text);
-                    Assert.False(Get<Button>(d, "buttonX1").Visible);
-                    viewed = true;
+                    name = Get<ComboBox>(d, "mName").Text;
+                    viewed = !Get<Button>(d, "buttonX1").Visible;
                     d.Close();
                 });
                 Item(f, "查看2ToolStripMenuItem").PerformClick();
+                Assert.Equal("改名" + t, name);
                 Assert.True(viewed);
             });
         }
@@ -414,6 +415,194 @@ namespace quanoLor.Tests
                 UserInfo.Level = "user";
                 try { Assert.False(Item(OpenCatalogue(false), "清空材料库ToolStripMenuItem").Available); }
                 finally { UserInfo.Level = "admin"; }
+            });
+        }
+            // ---------- decailiao / decailiao2 ----------
+
+        /// <summary>Opens the editor as cail (decailiao) or cail2 (decailiao2) does, without waiting on it.</summary>
+        static Form Editor(bool de, string mid = null)
+        {
+            Form d = de ? (mid == null ? new decailiao() : new decailiao(mid)) : (Form)(mid == null ? new decailiao2() : new decailiao2(mid));
+            d.Show();
+            Ui.Pump(100);
+            return d;
+        }
+
+        static DevComponents.Editors.DoubleInput Num(Form d, string name) { return Get<DevComponents.Editors.DoubleInput>(d, name); }
+
+        static int Count(string db, string name) { return Sql(db, "select * from sm_dm where mName=@p0", name).Rows.Count; }
+
+        void RequiresNameAndUnitAndEntersContinuously(bool de)
+        {
+            string t = Tag();
+            Ui.Run(() =>
+            {
+                Form d = Editor(de);
+                Click(d, "buttonX1");
+                Get<ComboBox>(d, "mName").Text = "连续一" + t;
+                Click(d, "buttonX1");
+                Assert.Equal(new[] { "请输入材料名称 ", "请输入计价单位" }, Ui.Messages);
+                Get<ComboBox>(d, "mUnitsS").Text = "个";
+                Get<CheckBox>(d, "checkBox1").Checked = true;
+                Click(d, "buttonX1");
+                Get<ComboBox>(d, "mName").Text = "连续二" + t;
+                Click(d, "buttonX1");
+                Assert.Equal(2, Ui.Messages.Count);
+                Assert.True(d.Visible);
+                foreach (string db in de ? new[] { De, Lizi } : new[] { Lizi })
+                    Assert.Equal(new[] { 1, 1 }, new[] { Count(db, "连续一" + t), Count(db, "连续二" + t) });
+            });
+        }
+
+        [Fact]
+        public void EditorRequiresNameAndUnitAndEntersContinuously() { RequiresNameAndUnitAndEntersContinuously(true); }
+
+        [Fact]
+        public void LibraryEditorRequiresNameAndUnitAndEntersContinuously() { RequiresNameAndUnitAndEntersContinuously(false); }
+
+        void SavesEditedMaterialAsNewCopy(bool de)
+        {
+            string t = Tag();
+            string mid = Mat(Lizi, "副本" + t, "", "", "", "原件" + t, "", 75);
+            if (de)
+                Mat(De, "副本" + t, "", "", "", "原件" + t, "", 75);
+            Ui.Run(() =>
+            {
+                Form d = Editor(de, mid);
+                Assert.Equal("原件" + t, Get<ComboBox>(d, "mName").Text);
+                Assert.Equal(75.0, Num(d, "mcost").Value, 6);
+                Get<ComboBox>(d, "mName").Text = "副本" + t;
+                Click(d, "buttonX4");
+                Assert.False(d.Visible);
+                Assert.Equal("原件" + t, Sql(Lizi, "select mName from sm_dm where mid=@p0", mid).Rows[0][0]);
+                foreach (string db in de ? new[] { De, Lizi } : new[] { Lizi })
+                    Assert.Equal(75.0, Convert.ToDouble(Sql(db, "select mCost from sm_dm where mName=@p0", "副本" + t).Rows[0][0]), 6);
+            });
+        }
+
+        [Fact]
+        public void EditorSavesEditedMaterialAsNewCopy() { SavesEditedMaterialAsNewCopy(true); }
+
+        [Fact]
+        public void LibraryEditorSavesEditedMaterialAsNewCopy() { SavesEditedMaterialAsNewCopy(false); }
+
+        void WorksOutPrices(bool de)
+        {
+            Ui.Run(() =>
+            {
+                Form d = Editor(de);
+                Num(d, "mprofit").Value = 25;
+                Num(d, "mcost").Value = 75;
+                Assert.Equal(100.0, Num(d, "mdinge").Value, 6);   // quota price on value change
+                Num(d, "mmarket").Value = 120;                     // market/quota ratio 1.2
+                Num(d, "mdinge").Value = 200;
+                Assert.Equal(240.0, Num(d, "mmarket").Value, 6);
+                Click(d, "buttonX6");                              // cost from quota price
+                Assert.Equal(150.0, Num(d, "mcost").Value, 6);
+                Num(d, "mdinge").Value = 300;
+                Click(d, "buttonX5");                              // profit from cost and quota price
+                Assert.Equal(50.0, Num(d, "mprofit").Value, 6);
+                Num(d, "mdinge").Value = 1;
+                Click(d, "buttonX2");                              // quota price from cost and profit
+                Assert.Equal(300.0, Num(d, "mdinge").Value, 6);
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void EditorWorksOutCostProfitAndQuotaPrice() { WorksOutPrices(true); }
+
+        [Fact]
+        public void LibraryEditorWorksOutCostProfitAndQuotaPrice() { WorksOutPrices(false); }
+
+        /// <summary>The lists follow the chosen category; the stock warning is only a notice; non-admins see no cost or profit.</summary>
+        void ListsCategoryValuesWarnsAndHidesCost(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi;
+            Mat(db, "甲类" + t, "大甲" + t, "", "中甲" + t, "甲料" + t, "牌甲" + t, 1);
+            Mat(db, "乙类" + t, "大乙" + t, "", "中乙" + t, "乙料" + t, "牌乙" + t, 1);
+            Ui.Run(() =>
+            {
+                Form d = Editor(de);
+                Get<ComboBox>(d, "mClassfy").Text = "甲类" + t;
+                Func<string, List<string>> items = c => Get<ComboBox>(d, c).Items.Cast<DataRowView>().Select(r => r["m"].ToString()).ToList();
+                Assert.Equal(new[] { "中甲" + t }, items("mSort"));
+                Assert.Equal(new[] { "大甲" + t }, items("bigSort"));
+                Assert.Equal(new[] { "牌甲" + t }, items("mbrand"));
+                Ui.Call(d, "minNum_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Assert.StartsWith("该功能属于", Ui.Messages.Single());
+                Assert.True(Num(d, "mcost").Visible && Num(d, "mprofit").Visible);
+                d.Close();
+                UserInfo.Level = "user";
+                try
+                {
+                    Form u = Editor(de);
+                    Assert.False(Num(u, "mcost").Visible || Num(u, "mprofit").Visible);
+                }
+                finally { UserInfo.Level = "admin"; }
+            });
+        }
+
+        [Fact]
+        public void EditorListsCategoryValuesWarnsOnStockAndHidesCostFromNonAdmins() { ListsCategoryValuesWarnsAndHidesCost(true); }
+
+        [Fact]
+        public void LibraryEditorListsCategoryValuesWarnsOnStockAndHidesCostFromNonAdmins() { ListsCategoryValuesWarnsAndHidesCost(false); }
+
+        // ---------- tihuan ----------
+
+        [Fact]
+        public void ReplacementSwapsMaterialInThePickedQuotaOnly()
+        {
+            string t = Tag();
+            string old = Mat(De, "替换" + t, "", "", "", "旧料" + t, "", 10);
+            string target = Mat(De, "替换" + t, "", "", "", "新料" + t, "", 20);
+            Sql(Lizi, "insert into sm_dm(mid,mName) values(@p0,@p1)", target, "新料" + t); // decailiao shows a material from lizi
+            string q1 = (8000000000 + (++seq)).ToString(), q2 = (8000000000 + (++seq)).ToString();
+            foreach (string q in new[] { q1, q2 })
+            {
+                Sql(De, "insert into sm_d(did,dNum,dName) values(@p0,@p1,@p2)", q, "T" + q, "替换定额" + t);
+                Sql(De, "insert into sm_d2m(did,mid,mNum,mGiveSort,mMaterSort,mWastageRatio) values(@p0,@p1,2,'乙供','主材',5)", q, old);
+            }
+            Ui.Run(() =>
+            {
+                Ui.Dialogs.Enqueue(p =>
+                {
+                    DataGridView g = Get<DataGridView>(p, "data1");
+                    g.CurrentCell = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == q1).Cells[0];
+                    Ui.Call(p, "buttonX1_Click", null, EventArgs.Empty);
+                });
+                tihuan f = Ui.Menu<tihuan>("材料", "材料替换");
+                DataGridView upper = Get<DataGridView>(f, "MainMater");
+                Assert.Equal(new[] { "旧料" + t }, upper.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mName"].Value.ToString()));
+
+                Click(f, "button4");
+                Assert.Equal(new[] { "请手动选择行" }, Ui.Messages);
+
+                Press(f, 0, "MainMater");
+                Assert.Equal("旧料" + t, Get<TextBox>(f, "textBox1").Text);
+                Get<TextBox>(f, "textBox1").Text = "新料" + t;
+                Click(f, "button3");
+                Assert.Equal(new[] { "新料" + t }, Names(f));
+                Press(f, Row(f, "name", "新料" + t));
+                Click(f, "button4");
+                Assert.Equal("替换成功", Ui.Messages.Last());
+                Assert.Equal(target, Sql(De, "select mid from sm_d2m where did=@p0", q1).Rows[0][0].ToString());
+                Assert.Equal(old, Sql(De, "select mid from sm_d2m where did=@p0", q2).Rows[0][0].ToString());
+                Assert.Equal("新料" + t, upper.Rows[0].Cells["mName"].Value.ToString());
+
+                Press(f, 0, "MainMater");
+                bool viewed = false;
+                string name = null;
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    name = d.Text + Get<ComboBox>(d, "mName").Text;
+                    viewed = !Get<Button>(d, "buttonX1").Visible;
+                    d.Close();
+                });
+                Get<ToolStripMenuItem>(f, "替换材料ToolStripMenuItem").PerformClick();
+                Assert.Equal("查看材料新料" + t, name);
+                Assert.True(viewed);
             });
         }
     }
