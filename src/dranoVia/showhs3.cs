@@ -438,7 +438,7 @@ namespace dranoVia
                 GalnoRa.SQLiteDBHelper z = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.de);
                 // Template spaces come from a_hs2 rows whose type belongs to a category whose n
                 // matches the chosen name with LIKE. A % or _ in the name acts as a wildcard.
-                DataTable dt = z.ExecuteDataTable("select id,xuhao,rtrim(title) as title,content from a_hs2 where  type in(select id from a_hsfl2 where n like '" + sqlStr(a6.n) + "') order by xuhao asc ");
+                DataTable dt = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.lizi).ExecuteDataTable("select id,xuhao,rtrim(title) as title,content from a_hs2 where  type in(select id from a_hsfl2 where n like '" + sqlStr(a6.n) + "') order by xuhao asc ");
                 if (dt.Rows.Count > 0)
                 {
 
@@ -919,10 +919,11 @@ namespace dranoVia
             try
             {
                 // Exposed wall area gs24 starts from the gross wall area and subtracts each count
-                // × width × height group. The formula is computed inline, not read from gs23, so
-                // it does not depend on the order of these steps. Example: 39.2 − 2 × 1.5 × 1.2 −
+                // × width × height group: windows, doors, door openings, feature walls, cabinets.
+                // The formula is computed inline, not read from gs23, so it does not depend on the
+                // order of these steps. Example: 39.2 − 2 × 1.5 × 1.2 −
                 // 1 × 0.9 × 2.0 = 33.8 ㎡, with the other terms 0.
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -973,7 +974,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1012,7 +1013,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value*this.gs8.Value*this.gs9.Value-this.gs10.Value*this.gs11.Value-this.gs12.Value-this.gs13.Value*this.gs14.Value*this.gs15.Value-this.gs16.Value*this.gs17.Value*this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value*this.gs8.Value*this.gs9.Value-this.gs10.Value*this.gs11.Value*this.gs12.Value-this.gs13.Value*this.gs14.Value*this.gs15.Value-this.gs16.Value*this.gs17.Value*this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1036,7 +1037,7 @@ namespace dranoVia
             // Window sizes feed only the exposed wall area.
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1059,7 +1060,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1082,7 +1083,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1114,7 +1115,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1145,7 +1146,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1168,7 +1169,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1198,7 +1199,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1228,7 +1229,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1251,7 +1252,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1283,7 +1284,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1313,7 +1314,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1343,7 +1344,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1366,7 +1367,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1389,7 +1390,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
@@ -1412,7 +1413,7 @@ namespace dranoVia
             }
             try
             {
-                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value - this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
+                this.gs24.Value = (this.gs1.Value + this.gs2.Value) * 2 * this.gs3.Value - this.gs4.Value * this.gs5.Value * this.gs6.Value - this.gs7.Value * this.gs8.Value * this.gs9.Value - this.gs10.Value * this.gs11.Value * this.gs12.Value - this.gs13.Value * this.gs14.Value * this.gs15.Value - this.gs16.Value * this.gs17.Value * this.gs18.Value;   //露墙面积
             }
             catch
             {
