@@ -18,7 +18,7 @@ namespace quanoLor.Tests
     /// </summary>
     public class MaterialTests
     {
-        static long seq = DateTime.Now.Ticks / 100000 % 100000000; // mids stay unique if the files outlive a run
+        static long seq = 0;
         static readonly string De = SQLiteDBHelper.de, Lizi = SQLiteDBHelper.lizi;
 
         static DataTable Sql(string db, string sql, params object[] values)
@@ -33,7 +33,7 @@ namespace quanoLor.Tests
         /// <summary>Inserts a material (profit 25 %, market = quota price) and returns its mid.</summary>
         static string Mat(string db, string cls, string big, string small, string msort, string name, string brand, double cost)
         {
-            string mid = (7000000000 + (++seq)).ToString();
+            string mid = (70000000 + (++seq)).ToString();
             Sql(db, "insert into sm_dm(mid,mClassfy,bigSort,smallSort,mSort,mName,mBrand,mUnitsS,mCost,mProfit,mMarket) values(@p0,@p1,@p2,@p3,@p4,@p5,@p6,'块',@p7,1.25,1)",
                 mid, cls, big, small, msort, name, brand, cost);
             return mid;
@@ -293,7 +293,7 @@ namespace quanoLor.Tests
         {
             string t = Tag(), db = de ? De : Lizi;
             string mid = Mat(db, "定额用" + t, "", "", "", "主辅" + t, "", 20);
-            string bid = (8000000000 + (++seq)).ToString();
+            string bid = (80000000 + (++seq)).ToString();
             Ui.Run(() =>
             {
                 List<string> notes = new List<string>();
@@ -384,7 +384,7 @@ namespace quanoLor.Tests
         {
             string t = Tag();
             string mid = Mat(Lizi, "清空" + t, "", "", "", "清" + t, "", 10);
-            Sql(Lizi, "insert into sm_d(did,dName) values(@p0,@p1)", 8900000000 + (++seq), "清空定额" + t);
+            Sql(Lizi, "insert into sm_d(did,dName) values(@p0,@p1)", 89000000 + (++seq), "清空定额" + t);
             Ui.Run(() =>
             {
                 Form f = OpenCatalogue(false);
@@ -558,7 +558,7 @@ namespace quanoLor.Tests
             string old = Mat(De, "替换" + t, "", "", "", "旧料" + t, "", 10);
             string target = Mat(De, "替换" + t, "", "", "", "新料" + t, "", 20);
             Sql(Lizi, "insert into sm_dm(mid,mName) values(@p0,@p1)", target, "新料" + t); // decailiao shows a material from lizi
-            string q1 = (8000000000 + (++seq)).ToString(), q2 = (8000000000 + (++seq)).ToString();
+            string q1 = (80000000 + (++seq)).ToString(), q2 = (80000000 + (++seq)).ToString();
             foreach (string q in new[] { q1, q2 })
             {
                 Sql(De, "insert into sm_d(did,dNum,dName) values(@p0,@p1,@p2)", q, "T" + q, "替换定额" + t);
