@@ -240,6 +240,7 @@ namespace dranoVia
             // The data source is set first. Clearing the columns then drops any generated ones,
             // and the fixed set below binds by DataPropertyName.
             data1.DataSource = dt称呼设置;
+            data1.AutoGenerateColumns = false;
             data1.Columns.Clear();
 
             // Column names gs1..gs24 must stay equal to the DoubleInput control names. The

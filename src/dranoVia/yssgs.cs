@@ -113,6 +113,7 @@ namespace dranoVia
                 SQLiteDBHelper sdh = new SQLiteDBHelper(SQLiteDBHelper.de);
                 data1.DataSource = sdh.ExecuteDataTable("select  id,xuhao,rtrim(title) as title,null as num,gs1,gs2,gs3,gs4,gs5,gs6,gs7,gs8,gs9,gs10,gs11,gs12,gs13,gs14,gs15,gs16,gs17,gs18,gs19,gs20,gs21,gs22,gs23,gs24  from a_hs3  order by xuhao asc ");
             }
+            data1.AutoGenerateColumns = false;
             data1.Columns.Clear();
             data1.Columns.AddRange(new DataGridViewColumn[] { 
             col0,col1,col2,col3,col4,col5,col6,col7,col8,col9,col10,col11,col12,col13,col14,col15,col16,col17,col18,col19,col20,col21,col22,col23,col24,col25,col26,col27

@@ -874,6 +874,7 @@ namespace quanoLor.shuju
             m.Width += Convert.ToInt16((brand_w + this.dataGridViewX1.RowHeadersWidth) * (wp - 1));
 
             this.dataGridViewX1.DataSource = dt;
+            this.dataGridViewX1.AutoGenerateColumns = false;
             this.dataGridViewX1.Columns.Clear();
             // Other code relies on these column positions. Index 0 must stay mid, because install
             // and the add handler read Cells[0]. Indices 1 to 5 match the column numbers tested in

@@ -565,6 +565,7 @@ namespace quanoLor.shuju
             // Binding generates default columns first. The Clear/AddRange pair then replaces them
             // with the fixed set.
             this.dataGridViewX1.DataSource = dt;
+            dataGridViewX1.AutoGenerateColumns = false;
             dataGridViewX1.Columns.Clear();
             // Index order matters: 0 mid, 1 mSort, 2 name, 3 brand, 4 mLevel, 5 model. install
             // reads Cells[0] as mid, the 查询 menu branches on these indices, and quota-add reads

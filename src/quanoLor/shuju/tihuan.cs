@@ -178,6 +178,7 @@ namespace quanoLor.shuju {
             // here stays hidden.
             this.dataGridViewX1.DataSource = dt2;
             
+            this.dataGridViewX1.AutoGenerateColumns = false;
             this.dataGridViewX1.Columns.Clear();
             this.dataGridViewX1.Columns.AddRange(new DataGridViewColumn[]{
                colid,mSort,name,brand,mLevel,modle,spec,unit,bunit,market,dinge,s2,hc,mhit});
@@ -298,6 +299,7 @@ namespace quanoLor.shuju {
             // Columns are matched to fields by DataPropertyName. Lookups elsewhere use the Name
             // values such as "mid" and "mName", so renaming them breaks those lookups.
             MainMater.DataSource = dt;
+            MainMater.AutoGenerateColumns = false;
             MainMater.Columns.Clear();
             MainMater.Columns.AddRange(new DataGridViewColumn[] {
                  workerSort,name,brand,Unit,mark,mNum,mWastageRatio,mTotal,mGiveSort,d2mid,mcost,Image,colid,did,mMaterSort 
