@@ -35,6 +35,8 @@ namespace GalnoRa
             _printer = new PrintDocument();
             _printer.DefaultPageSettings.Landscape = true;
             _printer.PrintPage += new PrintPageEventHandler(_printer_PrintPage);
+            OnPrintHeader += DataGridViewPrinter_OnPrintHeader;
+            OnPrintFooter += DataGridViewPrinter_OnPrintFooter;
         }
         private float DataGridViewPrinter_OnPrintHeader(PrintPageEventArgs e)
         {
@@ -49,7 +51,7 @@ namespace GalnoRa
         private float DataGridViewPrinter_OnPrintFooter(PrintPageEventArgs e)
         {
             e.Graphics.DrawLine(new Pen(Brushes.Black), e.MarginBounds.Left, e.MarginBounds.Bottom, e.MarginBounds.Right, e.MarginBounds.Bottom);
-            _printString = "第" + _currentPageIndex.ToString() + "页";
+            _printString = "第" + (e.HasMorePages ? _currentPageIndex - 1 : _currentPageIndex).ToString() + "页";
             _printFont = _gv.Font;
             _printY = e.MarginBounds.Bottom + e.Graphics.MeasureString(_printString, _printFont).Height;
 
@@ -300,13 +302,14 @@ namespace GalnoRa
                         {
                             int iTempMaxLine = 0;
                             int strWord = (int)Math.Floor(_colWidthList[dgvc.Index] / e.Graphics.MeasureString("是", _printFont).Width);
+                            if (strWord == 0) strWord = 1;
                             while (_printString.Length > 0)
                             {
                                 iTempMaxLine++;
                                 string subString = _printString.Substring(0, strWord > _printString.Length ? _printString.Length : strWord);
-                                if (fRectIndexY + e.Graphics.MeasureString("正", _printFont).Height > e.MarginBounds.Height)
+                                if (fRectIndexY + e.Graphics.MeasureString("正", _printFont).Height > e.MarginBounds.Bottom)
                                 {
-                                    e.Graphics.FillRectangle(Brushes.White, e.MarginBounds.Left, _printY, e.MarginBounds.Width, e.MarginBounds.Height - _printY);
+                                    e.Graphics.FillRectangle(Brushes.White, e.MarginBounds.Left, _printY, e.MarginBounds.Width, e.MarginBounds.Bottom - _printY);
                                     e.Graphics.DrawLine(new Pen(Brushes.Black), e.MarginBounds.Left, _printY, e.MarginBounds.Right, _printY);
                                     e.HasMorePages = true;
                                     _currentPageIndex++;
@@ -322,9 +325,9 @@ namespace GalnoRa
                         }
                         else
                         {
-                            if (fRectIndexY + e.Graphics.MeasureString("正", _printFont).Height > e.MarginBounds.Height)
+                            if (fRectIndexY + e.Graphics.MeasureString("正", _printFont).Height > e.MarginBounds.Bottom)
                             {
-                                e.Graphics.FillRectangle(Brushes.White, e.MarginBounds.Left, _printY, e.MarginBounds.Width, e.MarginBounds.Height - _printY);
+                                e.Graphics.FillRectangle(Brushes.White, e.MarginBounds.Left, _printY, e.MarginBounds.Width, e.MarginBounds.Bottom - _printY);
                                 e.Graphics.DrawLine(new Pen(Brushes.Black), e.MarginBounds.Left, _printY, e.MarginBounds.Right, _printY);
                                 e.HasMorePages = true;
                                 _currentPageIndex++;
