@@ -127,6 +127,7 @@ namespace quanoLor.Tests
                 printer.OnPrintHeader += e => { titles.Add(Ui.Get<string>(printer, "_printString")); return e.MarginBounds.Top; };
                 printer.OnPrintFooter += e => { footers.Add(Ui.Get<string>(printer, "_printString")); return 0; };
                 List<Bitmap> pages = Print(printer, out Rectangle margins);
+                Assert.True(pages.Count > 1);
                 Assert.Equal(new[] { "材料清单" }, titles);
                 Assert.Equal(Enumerable.Range(1, pages.Count).Select(i => "第" + i + "页"), footers);
                 // each full page fills down to the bottom margin: the grid's left border ends within a row of it
