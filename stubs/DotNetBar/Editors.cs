@@ -8,7 +8,7 @@ namespace DevComponents.Editors
 {
     public class ComboItem
     {
-        public string Text { get; set; }
+        public string Text { get; set; } = "";
 
         public override string ToString()
         {
