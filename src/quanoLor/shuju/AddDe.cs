@@ -689,10 +689,12 @@ namespace quanoLor.shuju
                 if (pid2 == "" && xg == false)
                 {
                     if (pid != "" && gong != "" && dan != "" && wucha != ""  && shuo != "")
+                    {
                         sq.ExecuteDataTable("insert into sm_d2p(did,jd,wid,manHour,pPrice,pError,pProfit,pReMark) values('" + bid + "','" + SqlText(comboBoxEx4.Text) + "','"
                     + SqlText(pid) + "','" + SqlText(gong) + "','" + SqlText(dan) + "','" + SqlText(wucha) + "','" + SqlText(shuo) + "','" + SqlText(bei) + "')");
                     sq2.ExecuteDataTable("insert into sm_d2p(did,jd,wid,manHour,pPrice,pError,pProfit,pReMark) values('" + bid + "','" + SqlText(comboBoxEx4.Text) + "','"
                     + SqlText(pid) + "','" + SqlText(gong) + "','" + SqlText(dan) + "','" + SqlText(wucha) + "','" + SqlText(shuo) + "','" + SqlText(bei) + "')");
+                    }
                 }
                 else
                 {
