@@ -40,7 +40,7 @@ namespace quanoLor.shuju
                 }
 
                 SQLiteDBHelper sha = new SQLiteDBHelper(SQLiteDBHelper.de);
-                DataTable table = sha.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by dNum desc limit 1");
+                DataTable table = sha.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by cast(substr(dNum,4) as integer) desc limit 1");
                 num = table.Rows[0][0].ToString().TrimEnd();
                 // Strips the two-character trade prefix and its dash (e.g. "03-17-2" becomes
                 // "17-2"). This only works while the padded trade id is exactly two characters.
@@ -129,7 +129,7 @@ namespace quanoLor.shuju
                 }
 
                 SQLiteDBHelper sha = new SQLiteDBHelper(SQLiteDBHelper.de);
-                DataTable table = sha.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by dNum desc limit 1");
+                DataTable table = sha.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by cast(substr(dNum,4) as integer) desc limit 1");
                 num = table.Rows[0][0].ToString().TrimEnd();
                 // Same numbering rule as the trade-change handler: strip the "NN-" prefix, cut at
                 // the last '-', then add one. This runs after the name was prefixed above, so any
@@ -234,11 +234,12 @@ namespace quanoLor.shuju
             {
                 MainMaterDT = selreRen.CacheList.CacheDt;
                 dbMainMater();
-                // Rows whose d2mid is empty or "-1" have no stored link row yet. They take the
-                // wastage, quantity and supply type that del() saved in l, so a replaced material
-                // keeps those settings. l must then hold those three values. The loop counts the
-                // cache table but indexes grid rows, so the two must stay aligned.
-                for (int i = MainMaterDT.Rows.Count - 1; i >= 0; i--)
+                // The last row with an empty or "-1" d2mid is the material just added. It takes
+                // the wastage, quantity and supply type that del() saved in l, so a replaced
+                // material keeps those settings; l is then emptied, so other new rows keep what
+                // was typed. The loop counts the cache table but indexes grid rows, so the two
+                // must stay aligned.
+                for (int i = MainMaterDT.Rows.Count - 1; i >= 0 && l.Count == 3; i--)
                 {
                     string sid = "";
                     try
@@ -253,6 +254,7 @@ namespace quanoLor.shuju
                         MainMater.Rows[i].Cells["mWastageRatio"].Value = System.Convert.ToDecimal(l[0]);
                         MainMater.Rows[i].Cells["mNum"].Value = l[1];
                         MainMater.Rows[i].Cells["mGiveSort"].Value = l[2];
+                        l.Clear();
                     }
                 }
             }
@@ -261,7 +263,7 @@ namespace quanoLor.shuju
 
                 SubMaterDT = selreRen.CacheList.CacheSub;
                 dbSubMater();
-                for (int i = SubMater.Rows.Count - 1; i >= 0; i--)
+                for (int i = SubMater.Rows.Count - 1; i >= 0 && l.Count == 3; i--)
                 {
                     string sid = "";
                     try
@@ -276,6 +278,7 @@ namespace quanoLor.shuju
                         SubMater.Rows[i].Cells["mWastageRatio"].Value = System.Convert.ToDecimal(l[0]);
                         SubMater.Rows[i].Cells["mNum"].Value = l[1];
                         SubMater.Rows[i].Cells["mGiveSort"].Value = l[2];
+                        l.Clear();
                     }
                 }
             }
@@ -691,12 +694,12 @@ dicz += System.Convert.ToDouble(ManPower.Rows[i].Cells["pCost"].Value) * (1 + Sy
             iRows = e.RowIndex;
             if (e.ColumnIndex == 3)
             {
-                MainMater.ImeMode = ImeMode.Disable;
+                ManPower.ImeMode = ImeMode.Disable;
             }
             else
             {
                 
-                MainMater.ImeMode = ImeMode.NoControl;
+                ManPower.ImeMode = ImeMode.NoControl;
             }
         }
 

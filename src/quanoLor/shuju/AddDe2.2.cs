@@ -709,9 +709,9 @@ namespace quanoLor.shuju
 
                     }
                     SQLiteDBHelper xb2 = new SQLiteDBHelper(SQLiteDBHelper.lizi);
-                    // Takes the highest existing number with this prefix. The dNum ordering here
-                    // is by text, not by number.
-                    DataTable readren = xb2.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by dNum desc limit 1");
+                    // Takes the highest existing number with this prefix, ordered by the number
+                    // after "NN-", so "NN-10" comes above "NN-9".
+                    DataTable readren = xb2.ExecuteDataTable("select   dNum from sm_d where dnum like '" + ls + "-%'   order by cast(substr(dNum,4) as integer) desc limit 1");
                     ddbh = readren.Rows[0][0].ToString().TrimEnd();
                     // Drops the first three characters, the two-digit prefix and its dash. A dNum
                     // shorter than three characters throws, and the outer catch leaves ddbh

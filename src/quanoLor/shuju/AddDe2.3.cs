@@ -62,7 +62,7 @@ namespace quanoLor.shuju
 					this.ls = "0" + this.ls;
 				}
 				SQLiteDBHelper sQLiteDBHelper2 = new SQLiteDBHelper(SQLiteDBHelper.lizi);
-				DataTable dataTable2 = sQLiteDBHelper2.ExecuteDataTable("select   dNum from sm_d where dnum like @prefix   order by dNum desc limit 1", new SQLiteParameter[]
+				DataTable dataTable2 = sQLiteDBHelper2.ExecuteDataTable("select   dNum from sm_d where dnum like @prefix   order by cast(substr(dNum,4) as integer) desc limit 1", new SQLiteParameter[]
 				{
 					new SQLiteParameter("@prefix", this.ls + "-%")
 				});
@@ -166,7 +166,7 @@ namespace quanoLor.shuju
 				this.MainMaterDT = CacheList.CacheDt;
 				this.dbMainMater();
 				// The bound is the cache table's row count, while the rows indexed are the grid's.
-				for (int i = this.MainMaterDT.Rows.Count - 1; i >= 0; i--)
+				for (int i = this.MainMaterDT.Rows.Count - 1; i >= 0 && this.l.Count == 3; i--)
 				{
 					string a = "";
 					try
@@ -176,13 +176,14 @@ namespace quanoLor.shuju
 					catch
 					{
 					}
-					// Rows with an empty or -1 d2mid take the waste ratio, quantity and give-sort
-					// saved by del(). This needs l to hold those three values.
+					// The last row with an empty or -1 d2mid, the material just added, takes the
+					// waste ratio, quantity and give-sort saved by del(); l is then emptied.
 					if (a == "" || a == "-1")
 					{
 						this.MainMater.Rows[i].Cells["mWastageRatio"].Value = Convert.ToDecimal(this.l[0]);
 						this.MainMater.Rows[i].Cells["mNum"].Value = this.l[1];
 						this.MainMater.Rows[i].Cells["mGiveSort"].Value = this.l[2];
+						this.l.Clear();
 					}
 				}
 				return;
@@ -191,7 +192,7 @@ namespace quanoLor.shuju
 			{
 				this.SubMaterDT = CacheList.CacheSub;
 				this.dbSubMater();
-				for (int j = this.SubMater.Rows.Count - 1; j >= 0; j--)
+				for (int j = this.SubMater.Rows.Count - 1; j >= 0 && this.l.Count == 3; j--)
 				{
 					string a = "";
 					try
@@ -206,6 +207,7 @@ namespace quanoLor.shuju
 						this.SubMater.Rows[j].Cells["mWastageRatio"].Value = Convert.ToDecimal(this.l[0]);
 						this.SubMater.Rows[j].Cells["mNum"].Value = this.l[1];
 						this.SubMater.Rows[j].Cells["mGiveSort"].Value = this.l[2];
+						this.l.Clear();
 					}
 				}
 				return;
