@@ -21,9 +21,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeCreatesQuotaWithMaterialsLabourMachineryAndTotals()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 string library = list.Controls.Find("comboBoxEx2", true)[0].Text;
                 Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de => FillNewQuota(de, s));
@@ -45,9 +44,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeEditsQuotaAndDeletesMaterialLabourAndMachinery()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
@@ -78,9 +76,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeSwapsMainAndAuxiliaryMaterial()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
@@ -98,9 +95,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeViewsQuotaAndItsMaterial()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Form material = null;
@@ -122,9 +118,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeRefusesMissingCategoryTradeUnitOrUnchangedName()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
@@ -147,9 +142,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeNumbersQuotasPastNine()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Db(SQLiteDBHelper.de).ExecuteNonQuery("insert into sm_d(did,dNum,dRegion,dBigSort,dName) values(" + s.Random() + ",'" + s.Wid2 + "-9','" + s.Trade + "','大','九')");
                 Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
@@ -193,9 +187,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDeGivesDeletedRowsSettingsOnlyToTheReplacingMaterial()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.de, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.de);
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de => Replace(de, s));
             });
@@ -206,9 +199,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDe2CreatesQuotaInItsLibrary()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.lizi, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.lizi);
                 string library = s.Library();
                 InLibrary(library, list => Drive<AddDe2>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
                 {
@@ -229,9 +221,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDe2EditsQuotaAndDeletesMaterialLabourAndMachinery()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.lizi, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.lizi);
                 string library = s.Library();
                 string did = s.Seed(library);
                 InLibrary(library, list => Drive<AddDe2>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
@@ -259,9 +250,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDe2SwapsAuxiliaryToMainAndViewsQuota()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.lizi, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.lizi);
                 string library = s.Library();
                 string did = s.Seed(library);
                 Form material = null;
@@ -292,9 +282,8 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDe2RefusesMissingLibraryTradeOrUnitAndNumbersPastNine()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.lizi, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.lizi);
                 string library = s.Library();
                 Db(SQLiteDBHelper.lizi).ExecuteNonQuery("insert into sm_d(did,dming,dNum,dRegion,dBigSort,dName) values(" + s.Random() + ",'" + library + "','" + s.Wid2 + "-9','" + s.Trade + "','大','九')");
                 InLibrary(library, list =>
@@ -330,15 +319,24 @@ namespace quanoLor.Tests
         [Fact]
         public void AddDe2GivesDeletedRowsSettingsOnlyToTheReplacingMaterial()
         {
-            Ui.Run(() =>
+            Run(SQLiteDBHelper.lizi, s =>
             {
-                Setup s = new Setup(SQLiteDBHelper.lizi);
                 string library = s.Library();
                 InLibrary(library, list => Drive<AddDe2>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de => Replace(de, s)));
             });
         }
 
         // ---- shared steps -----------------------------------------------------------------
+
+        /// <summary>Runs a test on the UI thread with its own trade, materials and machine.</summary>
+        static void Run(string path, Action<Setup> test)
+        {
+            Ui.Run(() =>
+            {
+                using (Setup s = new Setup(path))
+                    test(s);
+            });
+        }
 
         /// <summary>
         /// Fills a new quota: trade, names, notes, stage, a main and an auxiliary material from the
@@ -442,12 +440,19 @@ namespace quanoLor.Tests
         /// </summary>
         static void Drive<T>(Action open, Action<T> body) where T : Form
         {
+            bool ran = false;
+            Exception failed = null;
             Ui.Dialogs.Enqueue(f => f.BeginInvoke(new Action(() =>
             {
+                ran = true;
                 try { body((T)f); }
+                catch (Exception ex) { failed = ex; }
                 finally { if (!f.IsDisposed) f.Close(); }
             })));
             open();
+            if (failed != null)
+                throw new Exception(typeof(T).Name + " step failed", failed);
+            Assert.True(ran, typeof(T).Name + " was not shown");
         }
 
         static void ChooseTrade(Form editor, int wid)
@@ -532,7 +537,7 @@ namespace quanoLor.Tests
         /// (main) and 3 (aux) cost 10/20/4 at profit factor 1.2 (quota price 12.5/25/5), 4 spare;
         /// a machine costing 30, quota price 40.
         /// </summary>
-        sealed class Setup
+        sealed class Setup : IDisposable
         {
             public readonly string Tag = Guid.NewGuid().ToString("N").Substring(0, 8);
             public readonly string Path;
@@ -545,9 +550,10 @@ namespace quanoLor.Tests
                 Path = path;
                 Trade = "工" + Tag;
                 Mhid = "J" + Tag;
-                Wid = 12;
-                foreach (string p in new[] { SQLiteDBHelper.de, SQLiteDBHelper.lizi })
-                    Wid = Math.Max(Wid, Convert.ToInt32(Db(p).ExecuteDataTable("select ifnull(max(wid),0)+1 from sm_w").Rows[0][0]));
+                // A trade id no trade and no quota number uses yet (the databases may outlive a run).
+                lock (random)
+                    Wid = Enumerable.Range(12, 88).OrderBy(i => random.Next()).First(i => new[] { SQLiteDBHelper.de, SQLiteDBHelper.lizi }.All(p =>
+                        Rows(p, "select wid from sm_w where wid=" + i + " union all select dNum from sm_d where dNum like '" + i + "-%'") == ""));
                 Wid2 = Wid.ToString("00");
                 foreach (string p in new[] { SQLiteDBHelper.de, SQLiteDBHelper.lizi })
                 {
@@ -565,6 +571,16 @@ namespace quanoLor.Tests
                 int mid = Convert.ToInt32(Db(Path).ExecuteDataTable("select ifnull(max(mid),0)+1 from sm_dm").Rows[0][0]);
                 Db(Path).ExecuteNonQuery("insert into sm_dm(mid,mClassfy,mName,mBrand,mUnitsS,mSort,mCost,mProfit,mMarket,mHit) values(" + mid + ",'类" + Tag + "','材" + mid + "','牌','m','小类'," + cost + ",1.2,1,0)");
                 return mid;
+            }
+
+            /// <summary>Removes the trade and its quotas, so its id can serve again.</summary>
+            public void Dispose()
+            {
+                foreach (string p in new[] { SQLiteDBHelper.de, SQLiteDBHelper.lizi })
+                {
+                    Db(p).ExecuteNonQuery("delete from sm_d where dRegion='" + Trade + "'");
+                    Db(p).ExecuteNonQuery("delete from sm_w where wid=" + Wid);
+                }
             }
 
             public int Random()
