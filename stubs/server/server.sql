@@ -78,4 +78,4 @@ insert into sm_zhfy values
   (10000, '税金', '', 0, '税金', '', 3.4, '', '', '', 3, '1', '默认', '', '');
 insert into sm_p values (1, 1001, 2, 0.5, 320, 5, 1.2, ''), (2, 1001, 9, 0.1, 150, 0, 1.1, '');
 insert into sm_demach values (1001, '1', 0.05, 1);
-insert into sm_dku values ('标准定额', '报价定额库');
+insert into sm_dku values ('定额库', '报价定额库');

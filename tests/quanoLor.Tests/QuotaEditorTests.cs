@@ -205,10 +205,11 @@ namespace quanoLor.Tests
                 InLibrary(library, list => Drive<AddDe2>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
                 {
                     Assert.Equal(library, Ui.Get<Control>(de, "comboBoxEx3").Text);
+                    Ui.Get<Control>(de, "comboBoxEx3").Text = "定额库";
                     FillNewQuota(de, s);
                 }));
                 DataRow d = Row(SQLiteDBHelper.lizi, "select * from sm_d where dname='名" + s.Tag + "'");
-                Assert.Equal(new object[] { library, "油漆", s.Wid2 + "-0", s.Trade, "大" + s.Tag, "小" + s.Tag, "说明" + s.Tag, "预算" + s.Tag, "施工" + s.Tag, "m2" },
+                Assert.Equal(new object[] { "定额库", "油漆", s.Wid2 + "-0", s.Trade, "大" + s.Tag, "小" + s.Tag, "说明" + s.Tag, "预算" + s.Tag, "施工" + s.Tag, "m2" },
                     new[] { "dming", "jd", "dNum", "dRegion", "dBigSort", "dSmallSort", "dExplain", "dBudgetExplain", "dStructExplain", "dUnit" }.Select(c => d[c]).ToArray());
                 string did = d["did"].ToString();
                 Assert.Equal("主材 " + s.Mid1 + " 2.0|辅材 " + s.Mid3 + " 1.0", Rows(SQLiteDBHelper.lizi, "select mMaterSort||' '||mid||' '||mNum from sm_d2m where did=" + did + " order by id"));

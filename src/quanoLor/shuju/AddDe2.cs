@@ -187,14 +187,13 @@ namespace quanoLor.shuju
                 MessageBox.Show("请选择定额工种！");
                 return;
             }
+            leibie = comboBoxEx3.Text;
             // Three save modes: new item (insert), edit (update by did) and copy (zen, insert
             // under the current bid).
             if (!xg && !zen)
             {
                 string s = "insert into sm_d(dming,jd,did,dnum,dRegion,dbigsort,dsmallsort,dname,dexplain,dbudgetexplain,dstructexplain,dunit)  values ";
 
-                // The insert writes leibie into dming, while the library combo box is only checked
-                // to be non-empty.
                 s += " ('" + Esc(leibie) + "','" + Esc(comboBoxEx4.Text) + "', '" + bid + "' ,'" + Esc(dNum.Text) + "','" + Esc(dRegion.Text) + "','" + Esc(dBigSort.Text) + "','" + Esc(dSmallSort.Text) +
                     "','" + Esc(dName.Text) + "','" + Esc(dExplain.Text) + "','" + Esc(dBudgetExplain.Text) + "','" + Esc(dStructExplain.Text) + "','" + Esc(dUnit.Text) + "')";
                 SQLiteDBHelper o = new SQLiteDBHelper(SQLiteDBHelper.lizi);
