@@ -57,6 +57,16 @@ namespace quanoLor.Tests
             Ui.Call(f, "dataGridViewX1_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(1, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
         }
 
+        /// <summary>Queues a handler for the next modal form; the form is closed even when it fails.</summary>
+        static void Dialog(Action<Form> act)
+        {
+            Ui.Dialogs.Enqueue(d =>
+            {
+                try { act(d); }
+                finally { if (d.Visible) d.Close(); }
+            });
+        }
+
         static void Click(Form f, string item)
         {
             Ui.Get<ToolStripMenuItem>(f, item).PerformClick();
@@ -83,7 +93,7 @@ namespace quanoLor.Tests
                 // Open: DingE2 for the library, listing its quotas.
                 PickRow(f, "galnora", lib);
                 string[] shown = null;
-                Ui.Dialogs.Enqueue(d =>
+                Dialog(d =>
                 {
                     Ui.WaitFor(() => Grid(d).Columns.Contains("dname") && Column(d, "dname").Contains("库中定额"));
                     shown = Column(d, "dming").Distinct().ToArray();
@@ -94,7 +104,7 @@ namespace quanoLor.Tests
 
                 // Add through ModeKu.
                 string added = Unique("新库");
-                Ui.Dialogs.Enqueue(d =>
+                Dialog(d =>
                 {
                     Ui.Get<TextBox>(d, "galnora").Text = added;
                     Ui.Get<TextBox>(d, "content").Text = "新说明";
@@ -106,7 +116,7 @@ namespace quanoLor.Tests
                 // Rename through ModeKu: the library's quotas follow the new name.
                 string renamed = Unique("改名");
                 PickRow(f, "galnora", lib);
-                Ui.Dialogs.Enqueue(d =>
+                Dialog(d =>
                 {
                     Assert.Equal(lib, Ui.Get<TextBox>(d, "galnora").Text);
                     Ui.Get<TextBox>(d, "galnora").Text = renamed;
@@ -156,6 +166,184 @@ namespace quanoLor.Tests
                     Assert.False(Ui.Get<ToolStripMenuItem>(f, "修改库名称ToolStripMenuItem").Available);
                     Assert.False(Ui.Get<ToolStripMenuItem>(f, "删除该库定额ToolStripMenuItem").Available);
                     Assert.True(Ui.Get<ToolStripMenuItem>(f, "查看定额ToolStripMenuItem").Available);
+                }
+                finally
+                {
+                    UserInfo.Level = "admin";
+                }
+            });
+        }
+
+        /// <summary>The quota numbers the browser shows (heading rows have none).</summary>
+        static string[] Shown(Form f)
+        {
+            return Column(f, "dNum").Where(n => n != "").OrderBy(n => n).ToArray();
+        }
+
+        /// <summary>Picks a trade in the quota editor's drop-down list as the user does.</summary>
+        static void ChooseTrade(Form editor, string trade)
+        {
+            ComboBox box = Field<ComboBox>(editor, "dRegion");
+            box.SelectedIndex = box.FindStringExact(trade);
+            Ui.Call(editor, "dRegion_SelectionChangeCommitted", box, EventArgs.Empty);
+        }
+
+        static T Field<T>(Form f, string name)
+        {
+            return Ui.Get<T>(f, name);
+        }
+
+        /// <summary>定额中心 with the library chosen once its quotas are loaded.</summary>
+        static DingE Centre(string lib)
+        {
+            DingE f = Ui.Menu<DingE>("定额", "定额中心");
+            Ui.WaitFor(() => Field<Label>(f, "label1").Text.StartsWith("定额数据共"));
+            Field<ComboBox>(f, "comboBoxEx2").Text = lib;
+            return f;
+        }
+
+        [Fact]
+        public void QuotaCentreFiltersByLibraryTradeCategoryNameAndNumber()
+        {
+            Ui.Run(() =>
+            {
+                string lib = Unique("中心库");
+                Quota(SQLiteDBHelper.de, lib, "01-1", "甲砖墙", "木工", "墙面", "砖墙");
+                Quota(SQLiteDBHelper.de, lib, "01-2", "甲木地板", "木工", "地面", "木地板");
+                Quota(SQLiteDBHelper.de, lib, "02-1", "乙乳胶漆", "油漆工", "墙面", "涂料");
+                Quota(SQLiteDBHelper.de, Unique("别库"), "02-9", "别库定额", "油漆工");
+                DingE f = Centre(lib);
+                Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+
+                Field<RadioButton>(f, "radioButton2").Checked = true;
+                // Other libraries' quotas of the trade stay out.
+                Field<ComboBox>(f, "dRegion").Text = "油漆工";
+                Assert.Equal(new[] { "02-1" }, Shown(f));
+
+                Field<RadioButton>(f, "radioButton4").Checked = true;
+                Field<ComboBox>(f, "dbigsort").Text = "墙面";
+                Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
+                Field<ComboBox>(f, "dsmallsort").Text = "涂料";
+                Assert.Equal(new[] { "02-1" }, Shown(f));
+
+                Field<RadioButton>(f, "radioButton3").Checked = true;
+                Field<TextBox>(f, "dname").Text = "甲";
+                Assert.Equal(new[] { "01-1", "01-2" }, Shown(f));
+
+                Field<RadioButton>(f, "radioButton5").Checked = true;
+                Field<TextBox>(f, "textBoxX1").Text = "01-2";
+                Assert.Equal(new[] { "01-2" }, Shown(f));
+
+                Field<RadioButton>(f, "radioButton1").Checked = true;
+                Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+            });
+        }
+
+        [Fact]
+        public void QuotaCentreAddsEditsViewsAndRefreshes()
+        {
+            Ui.Run(() =>
+            {
+                string lib = Unique("编辑库");
+                string name = Unique("新定额");
+                DingE f = Centre(lib);
+
+                Dialog(d =>
+                {
+                    Assert.IsType<AddDe>(d);
+                    Field<ComboBox>(d, "dBigSort").Text = "墙面";
+                    ChooseTrade(d, "木工");
+                    Field<ComboBox>(d, "dName").Text = name;
+                    Field<ComboBox>(d, "dUnit").Text = "m2";
+                    Field<Button>(d, "buttonX1").PerformClick();
+                });
+                Click(f, "增加定额ToolStripMenuItem");
+                Ui.WaitFor(() => Column(f, "dname").Contains(name));
+                Assert.Equal(1, Query(SQLiteDBHelper.lizi, "select * from sm_d where dname='" + name + "' and dming='" + lib + "'").Rows.Count);
+
+                string renamed = Unique("改定额");
+                PickRow(f, "dname", name);
+                Dialog(d =>
+                {
+                    Assert.Equal(name, Field<ComboBox>(d, "dName").Text);
+                    Field<ComboBox>(d, "dName").Text = renamed;
+                    Field<Button>(d, "buttonX1").PerformClick();
+                });
+                Click(f, "修改定额ToolStripMenuItem");
+                Ui.WaitFor(() => Column(f, "dname").Contains(renamed));
+                Assert.Equal(1, Query(SQLiteDBHelper.de, "select * from sm_d where dname='" + renamed + "'").Rows.Count);
+
+                string viewed = null;
+                PickRow(f, "dname", renamed);
+                Dialog(d => { viewed = d.Text + ":" + Field<ComboBox>(d, "dName").Text; d.Close(); });
+                Click(f, "查看定额ToolStripMenuItem");
+                Assert.Equal("查看定额:" + renamed, viewed);
+
+                Quota(SQLiteDBHelper.de, lib, "09-1", "后来的定额");
+                Click(f, "刷新ToolStripMenuItem");
+                Ui.WaitFor(() => Column(f, "dname").Contains("后来的定额"));
+            });
+        }
+
+        [Fact]
+        public void QuotaCentreAddsSelectedQuotasToARegionOnceAndDeletesRegionNames()
+        {
+            Ui.Run(() =>
+            {
+                string lib = Unique("预算库");
+                string region = Unique("客厅");
+                int a = Quota(SQLiteDBHelper.de, lib, "01-1", "甲");
+                int b = Quota(SQLiteDBHelper.de, lib, "01-2", "乙");
+                int c = Quota(SQLiteDBHelper.de, lib, "01-3", "丙");
+                DingE f = Centre(lib);
+
+                // Typed region: both selected quotas go in, the name is kept in dn.
+                Field<ComboBox>(f, "dSort").Text = region;
+                PickRow(f, "dNum", "01-1");
+                Grid(f).Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["dNum"].Value) == "01-2").Selected = true;
+                Click(f, "加入工程ToolStripMenuItem");
+                Assert.Equal(new[] { a, b }, Query(SQLiteDBHelper.de, "select oid from p_ysh where sortname='" + region + "' order by oid").Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r[0])));
+                Assert.Empty(Ui.Messages);
+                Assert.Equal(1, Query(SQLiteDBHelper.info, "select * from dn where n='" + region + "'").Rows.Count);
+
+                // A quota already in the region is refused.
+                PickRow(f, "dNum", "01-1");
+                Click(f, "加入工程ToolStripMenuItem");
+                Assert.Equal(new[] { "该区域已经包含此定额，相同区域不能重复添加同一定额！" }, Ui.Messages);
+                Assert.Equal(2, Query(SQLiteDBHelper.de, "select * from p_ysh where sortname='" + region + "'").Rows.Count);
+                f.Close();
+
+                // Chosen region: a new window lists the stored name.
+                f = Centre(lib);
+                ComboBox sort = Field<ComboBox>(f, "dSort");
+                sort.SelectedIndex = sort.Items.Cast<DataRowView>().Select(r => r["s"].ToString()).ToList().IndexOf(region);
+                PickRow(f, "dNum", "01-3");
+                Click(f, "加入工程ToolStripMenuItem");
+                Assert.Equal(1, Query(SQLiteDBHelper.de, "select * from p_ysh where sortname='" + region + "' and oid=" + c).Rows.Count);
+
+                // Deleting the region name removes it from the list, not the quotas placed in it.
+                Field<Button>(f, "buttonX1").PerformClick();
+                Assert.Equal(0, Query(SQLiteDBHelper.info, "select * from dn where n='" + region + "'").Rows.Count);
+                Assert.DoesNotContain(region, sort.Items.Cast<DataRowView>().Select(r => r["s"].ToString()));
+                Assert.Equal(3, Query(SQLiteDBHelper.de, "select * from p_ysh where sortname='" + region + "'").Rows.Count);
+            });
+        }
+
+        [Fact]
+        public void QuotaCentreEditNeedsAdminOrItsRight()
+        {
+            Ui.Run(() =>
+            {
+                try
+                {
+                    UserInfo.Level = "menu_other";
+                    DingE f = Centre("定额库");
+                    Assert.False(Field<ToolStripMenuItem>(f, "修改定额ToolStripMenuItem").Available);
+                    Assert.True(Field<ToolStripMenuItem>(f, "查看定额ToolStripMenuItem").Available);
+                    f.Close();
+                    UserInfo.Level = "menu_other,menu_dingeshezhixg";
+                    f = Centre("定额库");
+                    Assert.True(Field<ToolStripMenuItem>(f, "修改定额ToolStripMenuItem").Available);
                 }
                 finally
                 {

@@ -728,7 +728,7 @@ namespace quanoLor.shuju
                 if (dRegion.Text != null)
                 {
                     //不为空时,sql语句生成;
-                    string se = "dregion is null or dregion='" + dRegion.Text + "'|s2 ,s3";
+                    string se = "(dregion is null or dregion='" + dRegion.Text + "')|s2 ,s3";
                     if (!tabSql.Contains(se))
                     {
                         tabSql.Add(se);

@@ -553,7 +553,7 @@ namespace quanoLor.shuju {
                 if (dRegion.Text != null) {
                     // Rows with no trade also match, and they are listed with those of the
                     // selected trade.
-                    string sqlde = "dregion is null or dregion='" + dRegion.Text + "'|s2 ,s3";
+                    string sqlde = "(dregion is null or dregion='" + dRegion.Text + "')|s2 ,s3";
                     if (!tabSql.Contains(sqlde))
                         tabSql.Add(sqlde);
                 }
