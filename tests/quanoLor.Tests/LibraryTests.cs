@@ -67,6 +67,27 @@ namespace quanoLor.Tests
             });
         }
 
+        /// <summary>
+        /// Handles a modal form opened from inside a dialog handler (the harness's timer does not
+        /// tick again while its own handler runs): a timer of our own acts on it and closes it.
+        /// </summary>
+        static void Nested(Action<Form> act)
+        {
+            var before = Application.OpenForms.Cast<Form>().ToList();
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form d = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !before.Contains(f));
+                if (d == null)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                try { act(d); }
+                finally { if (d.Visible) d.Close(); }
+            };
+            timer.Start();
+        }
+
         static void Click(Form f, string item)
         {
             Ui.Get<ToolStripMenuItem>(f, item).PerformClick();
@@ -344,6 +365,154 @@ namespace quanoLor.Tests
                     UserInfo.Level = "menu_other,menu_dingeshezhixg";
                     f = Centre("定额库");
                     Assert.True(Field<ToolStripMenuItem>(f, "修改定额ToolStripMenuItem").Available);
+                }
+                finally
+                {
+                    UserInfo.Level = "admin";
+                }
+            });
+        }
+
+        /// <summary>Opens a library from 定额库 and runs the test on its DingE2 window.</summary>
+        static void InLibrary(string lib, Action<DingE2> act)
+        {
+            ShowDeingeKu2 list = Libraries(lib);
+            PickRow(list, "galnora", lib);
+            Exception failed = new Exception("DingE2 did not open");
+            Dialog(d =>
+            {
+                try
+                {
+                    Ui.WaitFor(() => Field<Label>(d, "label1").Text.StartsWith("定额数据共"));
+                    act((DingE2)d);
+                    failed = null;
+                }
+                catch (Exception e) { failed = e; }
+            });
+            Click(list, "查看定额ToolStripMenuItem");
+            if (failed != null)
+                throw failed;
+        }
+
+        static string NewLibrary(string prefix)
+        {
+            string lib = Unique(prefix);
+            Exec(SQLiteDBHelper.lizi, "insert into sm_dku(galnora,x,content,type) values('" + lib + "',9,'','报价定额库')");
+            return lib;
+        }
+
+        [Fact]
+        public void LibraryWindowFiltersItsQuotas()
+        {
+            Ui.Run(() =>
+            {
+                string lib = NewLibrary("例子库");
+                string other = NewLibrary("例子别库");
+                Quota(SQLiteDBHelper.lizi, lib, "01-1", "甲砖墙", "木工", "墙面", "砖墙");
+                Quota(SQLiteDBHelper.lizi, lib, "01-2", "甲木地板", "木工", "地面", "木地板");
+                Quota(SQLiteDBHelper.lizi, lib, "02-1", "乙乳胶漆", "油漆工", "墙面", "涂料");
+                Quota(SQLiteDBHelper.lizi, other, "02-9", "别库定额", "油漆工");
+                DingE2.table = null;
+                InLibrary(other, f => Assert.Equal(new[] { "02-9" }, Shown(f)));
+
+                // The second window reuses the loaded quotas; its library box still filters.
+                InLibrary(lib, f =>
+                {
+                    Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+                    Field<ComboBox>(f, "comboBoxEx2").Text = other;
+                    Assert.Equal(new[] { "02-9" }, Shown(f));
+                    Field<ComboBox>(f, "comboBoxEx2").Text = lib;
+
+                    Field<RadioButton>(f, "radioButton2").Checked = true;
+                    Field<ComboBox>(f, "dRegion").Text = "油漆工";
+                    Assert.Equal(new[] { "02-1" }, Shown(f));
+
+                    Field<RadioButton>(f, "radioButton4").Checked = true;
+                    Field<ComboBox>(f, "dbigsort").Text = "墙面";
+                    Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
+                    Field<ComboBox>(f, "dsmallsort").Text = "砖墙";
+                    Assert.Equal(new[] { "01-1" }, Shown(f));
+
+                    Field<RadioButton>(f, "radioButton3").Checked = true;
+                    Field<TextBox>(f, "dname").Text = "乙";
+                    Assert.Equal(new[] { "02-1" }, Shown(f));
+
+                    Field<RadioButton>(f, "radioButton5").Checked = true;
+                    Field<TextBox>(f, "textBoxX1").Text = "01-1";
+                    Assert.Equal(new[] { "01-1" }, Shown(f));
+
+                    Field<RadioButton>(f, "radioButton1").Checked = true;
+                    Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+                });
+            });
+        }
+
+        [Fact]
+        public void LibraryWindowAddsEditsViewsRefreshesAndDeletesRegionNames()
+        {
+            Ui.Run(() =>
+            {
+                string lib = NewLibrary("编辑例子库");
+                string name = Unique("例子定额");
+                string renamed = Unique("例子改名");
+                string region = Unique("卧室");
+                Exec(SQLiteDBHelper.info, "insert into dn(n) values('" + region + "')");
+                DingE2.table = null;
+                InLibrary(lib, f =>
+                {
+                    Nested(d =>
+                    {
+                        Assert.IsType<AddDe2>(d);
+                        Assert.Equal(lib, Field<ComboBox>(d, "comboBoxEx3").Text);
+                        Field<ComboBox>(d, "dBigSort").Text = "墙面";
+                        ChooseTrade(d, "木工");
+                        Field<ComboBox>(d, "dName").Text = name;
+                        Field<ComboBox>(d, "dUnit").Text = "m2";
+                        Field<Button>(d, "buttonX1").PerformClick();
+                    });
+                    Click(f, "增加定额ToolStripMenuItem");
+                    Ui.WaitFor(() => Column(f, "dname").Contains(name));
+                    Assert.Equal(1, Query(SQLiteDBHelper.lizi, "select * from sm_d where dname='" + name + "' and dming='" + lib + "'").Rows.Count);
+
+                    PickRow(f, "dname", name);
+                    Nested(d =>
+                    {
+                        Field<ComboBox>(d, "dName").Text = renamed;
+                        Field<Button>(d, "buttonX1").PerformClick();
+                    });
+                    Click(f, "修改定额ToolStripMenuItem");
+                    Ui.WaitFor(() => Column(f, "dname").Contains(renamed));
+
+                    string viewed = null;
+                    PickRow(f, "dname", renamed);
+                    Nested(d => viewed = d.Text + ":" + Field<ComboBox>(d, "dName").Text);
+                    Click(f, "查看定额ToolStripMenuItem");
+                    Assert.Equal("查看定额:" + renamed, viewed);
+
+                    Quota(SQLiteDBHelper.lizi, lib, "09-1", "后来的例子定额");
+                    Click(f, "刷新ToolStripMenuItem");
+                    Ui.WaitFor(() => Column(f, "dname").Contains("后来的例子定额"));
+
+                    ComboBox sort = Field<ComboBox>(f, "dSort");
+                    sort.Text = region;
+                    Field<Button>(f, "buttonX1").PerformClick();
+                    Assert.Equal(0, Query(SQLiteDBHelper.info, "select * from dn where n='" + region + "'").Rows.Count);
+                    Assert.DoesNotContain(region, sort.Items.Cast<DataRowView>().Select(r => r["s"].ToString()));
+                });
+            });
+        }
+
+        [Fact]
+        public void LibraryWindowEditNeedsAdminOrItsRight()
+        {
+            Ui.Run(() =>
+            {
+                try
+                {
+                    UserInfo.Level = "menu_other";
+                    InLibrary("定额库", f => Assert.False(Field<ToolStripMenuItem>(f, "修改定额ToolStripMenuItem").Available));
+                    UserInfo.Level = "menu_dingeshezhixg";
+                    InLibrary("定额库", f => Assert.True(Field<ToolStripMenuItem>(f, "修改定额ToolStripMenuItem").Available));
                 }
                 finally
                 {

@@ -102,6 +102,7 @@ namespace quanoLor.shuju {
             }
             else {
                 datab("");
+                isload = true;
                 if (check) {
                     radioButton2.Checked = true;
                 }
@@ -390,8 +391,8 @@ namespace quanoLor.shuju {
                            table = dbhelper.ExecuteDataTable(mainSql, (System.Data.SQLite.SQLiteParameter[])null);
                            c = 1;    
                }
-             // isload is set only here. A library change therefore refilters only after this
-             // instance has finished its own background load. The Load handler's own change of the
+             // isload is set here, or in Load when the cache is reused. A library change therefore
+             // refilters only once the cache is filled. The Load handler's own change of the
              // library text does not call datab.
              isload=true;   
         }
