@@ -103,6 +103,7 @@ namespace dranoVia
             x.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
 
             C_galnora2.Width=this.Width-280;
+            this.dataGridViewX1.AutoGenerateColumns = false;//只显示下面的列；否则 Mono 会另生成同名列（如 galnora2），修改定额库时读到库名而非说明
             this.dataGridViewX1.DataSource = dt;//把数据绑定显示到DataGridView上面
             dataGridViewX1.Columns.Clear();//清除所有旧列
 

@@ -146,6 +146,7 @@ namespace quanoLor.Tests
                 Click(f, "修改库名称ToolStripMenuItem");
                 Ui.WaitFor(() => Column(f, "galnora").Contains(renamed));
                 Assert.Equal(1, Query(SQLiteDBHelper.lizi, "select * from sm_d where dming='" + renamed + "'").Rows.Count);
+                Assert.Equal("说明", Query(SQLiteDBHelper.lizi, "select content from sm_dku where galnora='" + renamed + "'").Rows[0][0]);
 
                 // Refresh lists a library stored meanwhile.
                 string other = Unique("外库");
