@@ -46,7 +46,7 @@ namespace quanoLor.Tests
         {
             Run(SQLiteDBHelper.de, s =>
             {
-                string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
+                string did = s.Seed("定额库");
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
                 {
@@ -78,7 +78,7 @@ namespace quanoLor.Tests
         {
             Run(SQLiteDBHelper.de, s =>
             {
-                string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
+                string did = s.Seed("定额库");
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
                 {
@@ -97,7 +97,7 @@ namespace quanoLor.Tests
         {
             Run(SQLiteDBHelper.de, s =>
             {
-                string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
+                string did = s.Seed("定额库");
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Form material = null;
                 Drive<AddDe>(() => Pick(list, did, "查看定额ToolStripMenuItem_Click"), de =>
@@ -120,7 +120,7 @@ namespace quanoLor.Tests
         {
             Run(SQLiteDBHelper.de, s =>
             {
-                string did = s.Seed(Rows(SQLiteDBHelper.lizi, "select rtrim(galnora) from sm_dku group by galnora limit 1"));
+                string did = s.Seed("定额库");
                 DingE list = Ui.Menu<DingE>("定额", "定额中心");
                 Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
                 {

@@ -38,9 +38,13 @@ namespace quanoLor.Tests
                 Exec(SQLiteDBHelper.de, "delete from sm_d2p where id in (" + Keys("select pid from sm_p") + ")");
                 Exec(SQLiteDBHelper.de, "delete from sm_d2j where d2mh in (" + Keys("select d2mh from sm_demach") + ")");
                 int before = Count(db, rows);
+                string table = rows.Split(' ')[0];
+                object top = new SQLiteDBHelper(db).ExecuteDataTable("select ifnull(max(rowid),0) from " + table).Rows[0][0];
                 Ui.Get<Button>(f, button).PerformClick();
                 Ui.WaitFor(() => Ui.Get<Label>(f, "label1").Text == label && !Busy(f));
                 Assert.Equal(before + added, Count(db, rows));
+                // The imports add and never replace: drop the copies so other tests see the files as they were.
+                Exec(db, "delete from " + table + " where rowid > " + top);
             });
         }
 
