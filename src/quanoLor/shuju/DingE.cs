@@ -385,6 +385,7 @@ namespace quanoLor.shuju
             //绑定数据源
             dataGridViewX1.DataSource = newTable;
             //表格清空
+            this.dataGridViewX1.AutoGenerateColumns = false;
             this.dataGridViewX1.Columns.Clear();
             this.dataGridViewX1.Columns.AddRange(new DataGridViewColumn[] { did, dNum, dname, dExplain, dUnit, dTotalMarket, dRegion, dStructExplain, dBudgetExplain, dbigsort, dsmallsort, dingSort,
                 dsort1,dsort2,dming});

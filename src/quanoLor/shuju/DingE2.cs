@@ -307,6 +307,7 @@ namespace quanoLor.shuju {
             // automatically from the table are removed, and only the explicit columns below
             // remain, bound by DataPropertyName.
             dataGridViewX1.DataSource = newdata;
+            dataGridViewX1.AutoGenerateColumns = false;
             dataGridViewX1.Columns.Clear();
             dataGridViewX1.Columns.AddRange(new DataGridViewColumn[]
                { did,
