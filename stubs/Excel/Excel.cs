@@ -29,18 +29,6 @@ namespace Microsoft.Office.Interop.Excel
         public bool AlertBeforeOverwriting { get; set; }
         public Workbooks Workbooks { get; private set; }
 
-        // the old _Application.Save: saves the workspace, like SaveWorkspace
-        public void Save(object Filename)
-        {
-            SaveWorkspace(Filename);
-        }
-
-        // a workspace file lists the open workbooks; it holds none of their cells
-        public void SaveWorkspace(object Filename)
-        {
-            File.WriteAllLines(Convert.ToString(Filename), Workbooks.list.ConvertAll(b => b.path));
-        }
-
         public void Quit()
         {
         }
@@ -83,17 +71,11 @@ namespace Microsoft.Office.Interop.Excel
         public Sheets Worksheets { get { return Sheets; } }
         public bool Saved { get; set; }
 
-        // a never-saved workbook goes under its default name in the current directory
-        public void Save()
-        {
-            SaveCopyAs(path);
-            Saved = true;
-        }
-
         public void SaveAs(object Filename)
         {
             path = Convert.ToString(Filename);
-            Save();
+            SaveCopyAs(path);
+            Saved = true;
         }
 
         // each sheet with cells, from A1 to its last used cell; sheets apart by an empty line
