@@ -6,7 +6,7 @@ using System.IO;
 namespace GalnoRa
 {
     /// <summary>
-    /// SQLite 数据库操作：每个实例对应一个数据库文件，文件不存在时按 schema 目录中的同名脚本建库
+    /// SQLite 数据库操作：每个实例对应一个数据库文件，文件不存在时按 schema 目录中的脚本建库
     /// </summary>
     public class SQLiteDBHelper
     {
@@ -43,7 +43,11 @@ namespace GalnoRa
             Directory.CreateDirectory(Path.GetDirectoryName(path));
             if (schema == null)
                 return;
-            string script = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema", schema + ".sql"));
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "schema");
+            string script = File.ReadAllText(Path.Combine(dir, schema + ".sql"));
+            // de 和 lizi 共用的表、视图和数据在 common.sql
+            if (schema != "info")
+                script = File.ReadAllText(Path.Combine(dir, "common.sql")) + script;
             ExecuteNonQuery(script);
         }
 

@@ -145,7 +145,7 @@ namespace quanoLor.Tests
                 Click(m, "加入定额ToolStripMenuItem");
                 DataRow added = CacheList.CacheMach.Select("did='" + did + "'").Single();
                 Assert.Equal(name, added["mName"]);
-                Assert.Equal("80", added["mPrice"]);
+                Assert.Equal(80, Convert.ToDouble(added["mPrice"]));
                 Assert.Equal("台班", added["mUnit"]);
                 Assert.Equal(1, signals);
 
