@@ -163,6 +163,10 @@ namespace quanoLor.Tests
                     f.Close();
             Pump(100);
             seen.Clear();
+            // Finalize the closed forms now, while this thread waits: mono's drawing library is not
+            // safe to use from the finalizer thread while the UI thread draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         public static T Get<T>(object target, string field)
