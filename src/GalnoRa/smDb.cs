@@ -1,4 +1,5 @@
-// Stand-in for the vendor's GalnoRa.smDb server helper: runs SQL on a PostgreSQL server through Npgsql.
+// The program's own helper for the vendor's server database (GalnoRa.smDb): runs SQL through Npgsql on the
+// server named by the connection string smDb in App.config (here the PostgreSQL stand-in in stubs/server).
 using System.Configuration;
 using System.Data;
 using Npgsql;

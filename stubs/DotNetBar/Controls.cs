@@ -7,45 +7,33 @@ namespace DevComponents.DotNetBar
 {
     public enum eDotNetBarStyle
     {
-        OfficeXP = 0,
-        Office2000 = 1,
         Office2003 = 2,
         VS2005 = 3,
         Office2007 = 4,
-        Office2010 = 5,
-        Windows7 = 6,
         StyleManagerControlled = 7
     }
 
     public enum eButtonColor
     {
-        Blue = 0,
-        BlueWithBackground = 1,
-        Orange = 2,
         OrangeWithBackground = 3
     }
 
     public enum eShortcut
     {
-        None = 0,
         F2 = 0x71
     }
 
     public enum eBorderType
     {
-        None = 0,
         SingleLine = 1
     }
 
     [Flags]
     public enum eBorderSide
     {
-        None = 0,
         Left = 1,
         Right = 2,
-        Top = 4,
-        Bottom = 8,
-        All = 15
+        Bottom = 8
     }
 
     /// <summary>Only kept so the designer assignments compile; nothing is drawn from it.</summary>

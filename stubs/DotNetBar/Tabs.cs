@@ -15,10 +15,7 @@ namespace DevComponents.DotNetBar
 
     public enum eTabLayoutType
     {
-        FitContainer = 0,
-        FixedWithNavigationBox = 1,
-        MultilineWithNavigationBox = 2,
-        MultilineNoNavigationBox = 3
+        FixedWithNavigationBox = 1
     }
 
     public class ColorEx

@@ -236,29 +236,37 @@ namespace quanoLor.Tests
                 Quota(SQLiteDBHelper.de, Unique("别库"), "02-9", "别库定额", "油漆工");
                 DingE f = Centre(lib);
                 Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
-
-                Field<RadioButton>(f, "radioButton2").Checked = true;
-                // Other libraries' quotas of the trade stay out.
-                Field<ComboBox>(f, "dRegion").Text = "油漆工";
-                Assert.Equal(new[] { "02-1" }, Shown(f));
-
-                Field<RadioButton>(f, "radioButton4").Checked = true;
-                Field<ComboBox>(f, "dbigsort").Text = "墙面";
-                Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
-                Field<ComboBox>(f, "dsmallsort").Text = "涂料";
-                Assert.Equal(new[] { "02-1" }, Shown(f));
-
-                Field<RadioButton>(f, "radioButton3").Checked = true;
-                Field<TextBox>(f, "dname").Text = "甲";
-                Assert.Equal(new[] { "01-1", "01-2" }, Shown(f));
-
-                Field<RadioButton>(f, "radioButton5").Checked = true;
-                Field<TextBox>(f, "textBoxX1").Text = "01-2";
-                Assert.Equal(new[] { "01-2" }, Shown(f));
-
-                Field<RadioButton>(f, "radioButton1").Checked = true;
-                Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+                FiltersByTradeCategoryNameAndNumber(f);
             });
+        }
+
+        /// <summary>
+        /// The quota list's filters by trade, category, name and number, then 全部 again, over the
+        /// three quotas 01-1, 01-2 (木工) and 02-1 (油漆工) of its library.
+        /// </summary>
+        static void FiltersByTradeCategoryNameAndNumber(Form f)
+        {
+            Field<RadioButton>(f, "radioButton2").Checked = true;
+            // Other libraries' quotas of the trade stay out.
+            Field<ComboBox>(f, "dRegion").Text = "油漆工";
+            Assert.Equal(new[] { "02-1" }, Shown(f));
+
+            Field<RadioButton>(f, "radioButton4").Checked = true;
+            Field<ComboBox>(f, "dbigsort").Text = "墙面";
+            Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
+            Field<ComboBox>(f, "dsmallsort").Text = "涂料";
+            Assert.Equal(new[] { "02-1" }, Shown(f));
+
+            Field<RadioButton>(f, "radioButton3").Checked = true;
+            Field<TextBox>(f, "dname").Text = "甲";
+            Assert.Equal(new[] { "01-1", "01-2" }, Shown(f));
+
+            Field<RadioButton>(f, "radioButton5").Checked = true;
+            Field<TextBox>(f, "textBoxX1").Text = "01-2";
+            Assert.Equal(new[] { "01-2" }, Shown(f));
+
+            Field<RadioButton>(f, "radioButton1").Checked = true;
+            Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
         }
 
         [Fact]
@@ -423,27 +431,7 @@ namespace quanoLor.Tests
                     Field<ComboBox>(f, "comboBoxEx2").Text = other;
                     Assert.Equal(new[] { "02-9" }, Shown(f));
                     Field<ComboBox>(f, "comboBoxEx2").Text = lib;
-
-                    Field<RadioButton>(f, "radioButton2").Checked = true;
-                    Field<ComboBox>(f, "dRegion").Text = "油漆工";
-                    Assert.Equal(new[] { "02-1" }, Shown(f));
-
-                    Field<RadioButton>(f, "radioButton4").Checked = true;
-                    Field<ComboBox>(f, "dbigsort").Text = "墙面";
-                    Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
-                    Field<ComboBox>(f, "dsmallsort").Text = "砖墙";
-                    Assert.Equal(new[] { "01-1" }, Shown(f));
-
-                    Field<RadioButton>(f, "radioButton3").Checked = true;
-                    Field<TextBox>(f, "dname").Text = "乙";
-                    Assert.Equal(new[] { "02-1" }, Shown(f));
-
-                    Field<RadioButton>(f, "radioButton5").Checked = true;
-                    Field<TextBox>(f, "textBoxX1").Text = "01-1";
-                    Assert.Equal(new[] { "01-1" }, Shown(f));
-
-                    Field<RadioButton>(f, "radioButton1").Checked = true;
-                    Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
+                    FiltersByTradeCategoryNameAndNumber(f);
                 });
             });
         }

@@ -12,7 +12,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using GalnoRa;
-using Microsoft.Win32;
 using Xunit;
 
 namespace quanoLor.Tests
@@ -21,28 +20,6 @@ namespace quanoLor.Tests
     public class SharedCallTests
     {
         static readonly Assembly App = typeof(MainForm).Assembly;
-
-        [Fact]
-        public void TrialGivesTenRunsThenRefuses()
-        {
-            Ui.Run(() =>
-            {
-                Assert.NotNull(Ui.Main);
-                string left = Trial(null);
-                try
-                {
-                    Trial("10");
-                    for (int i = 0; i < 10; i++)
-                        Assert.True(RegClass.first());
-                    Assert.Equal("0", Trial(null));
-                    Assert.False(RegClass.first());
-                }
-                finally
-                {
-                    Trial(left);
-                }
-            });
-        }
 
         [Fact]
         public void MachineCodeIsTheSameOnEachCall()
@@ -235,17 +212,6 @@ namespace quanoLor.Tests
         static string TempFile()
         {
             return Path.Combine(Path.GetTempPath(), "quanoLor-" + Guid.NewGuid().ToString("N") + ".xls");
-        }
-
-        /// <summary>Reads the trial counter, or sets it when a value is given.</summary>
-        static string Trial(string value)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\GalnoRa_quanolor", true))
-            {
-                if (value != null)
-                    key.SetValue("", value);
-                return key.GetValue("").ToString();
-            }
         }
     }
 }

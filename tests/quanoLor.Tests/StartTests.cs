@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
@@ -19,37 +20,25 @@ namespace quanoLor.Tests
         }
 
         [Fact]
-        public void SpentTrialShowsMachineCodeAndOpensNothing()
+        public void TrialCountsItsRunsDownThenShowsMachineCodeAndOpensNothing()
         {
             Ui.Run(() =>
             {
                 Assert.NotNull(Ui.Main);
-                string left = Trial(null);
-                Trial("0");
-                try
-                {
-                    int before = Application.OpenForms.Count;
-                    object form = typeof(MainForm).Assembly.GetType("quanoLor.Program").GetMethod("Start").Invoke(null, null);
-                    Assert.Null(form);
-                    Assert.Equal(before, Application.OpenForms.Count);
-                    Assert.Contains(GalnoRa.RegClass.取得机器码(), Ui.Messages.Single());
-                }
-                finally
-                {
-                    Trial(left);
-                }
-            });
-        }
+                int left, runs = 0;
+                using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\GalnoRa_quanolor"))
+                    left = Convert.ToInt32(key.GetValue(""));
+                // Spends what is left of the trial; nothing gives runs back.
+                while (runs <= left && GalnoRa.RegClass.first())
+                    runs++;
+                Assert.Equal(left, runs);
 
-        /// <summary>Reads the trial counter, or sets it when a value is given.</summary>
-        static string Trial(string value)
-        {
-            using (RegistryKey key = Registry.CurrentUser.OpenSubKey("Software\\GalnoRa_quanolor", true))
-            {
-                if (value != null)
-                    key.SetValue("", value);
-                return key.GetValue("").ToString();
-            }
+                int before = Application.OpenForms.Count;
+                object form = typeof(MainForm).Assembly.GetType("quanoLor.Program").GetMethod("Start").Invoke(null, null);
+                Assert.Null(form);
+                Assert.Equal(before, Application.OpenForms.Count);
+                Assert.Contains(GalnoRa.RegClass.取得机器码(), Ui.Messages.Single());
+            });
         }
     }
 }

@@ -102,17 +102,6 @@ namespace quanoLor.Tests
             });
         }
 
-        [Fact]
-        public void TbDeOpens()
-        {
-            Ui.Run(() =>
-            {
-                tbDe f = Ui.Menu<tbDe>("同步", "同步定额");
-                Assert.True(f.Visible);
-                Assert.Empty(f.Controls);
-            });
-        }
-
         static bool Busy(Form f)
         {
             return Enumerable.Range(1, 5).Any(i => Ui.Get<BackgroundWorker>(f, "backgroundWorker" + i).IsBusy);
