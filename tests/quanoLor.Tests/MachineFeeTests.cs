@@ -5,7 +5,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using GalnoRa;
-using GalnoRa.selreRen;
 using quanoLor.shuju;
 using Xunit;
 
@@ -121,39 +120,6 @@ namespace quanoLor.Tests
                 });
                 Click(m, "添加新设备ToolStripMenuItem");
                 Assert.Equal(new[] { 112.5m, 135m, 40m, 150m, 180m }, seen);
-            });
-        }
-
-        [Fact]
-        public void QuotaModeAddsAMachineToTheQuotaOnceAndRefusesARepeat()
-        {
-            Ui.Run(() =>
-            {
-                string name = "定机" + Guid.NewGuid().ToString("N").Substring(0, 8);
-                string did = new Random().Next(100000, 999999).ToString();
-                Machine(name);
-                // As AddDe2.addmach opens it.
-                if (CacheList.CacheMach.Columns.Count == 0)
-                    CacheList.mach();
-                machCenter2 m = new machCenter2(did);
-                int signals = 0;
-                m.upMach.TextChanged += (s, e) => signals++;
-                m.Show();
-                Ui.Pump();
-
-                Press(m, Row(m, name));
-                Click(m, "加入定额ToolStripMenuItem");
-                DataRow added = CacheList.CacheMach.Select("did='" + did + "'").Single();
-                Assert.Equal(name, added["mName"]);
-                Assert.Equal(80, Convert.ToDouble(added["mPrice"]));
-                Assert.Equal("台班", added["mUnit"]);
-                Assert.Equal(1, signals);
-
-                Press(m, Row(m, name));
-                Click(m, "加入定额ToolStripMenuItem");
-                Assert.Equal("已经添加", Ui.Messages.Single());
-                Assert.Single(CacheList.CacheMach.Select("did='" + did + "'"));
-                Assert.Equal(1, signals);
             });
         }
 

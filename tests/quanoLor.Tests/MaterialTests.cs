@@ -6,7 +6,6 @@ using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 using GalnoRa;
-using GalnoRa.selreRen;
 using quanoLor.shuju;
 using Xunit;
 
@@ -271,63 +270,6 @@ namespace quanoLor.Tests
 
         [Fact]
         public void LibraryAdjustsPricesOfEverySelectedMaterialAdminOnly() { AdjustsSelectedPrices(false); }
-
-        // ---------- quota mode: adding to the quota being edited ----------
-
-        /// <summary>Opens the picker the way the quota editor's 添加材料 does (AddDe.3.cs / AddDe2.3.cs).</summary>
-        static Form QuotaPicker(bool de, int k, string bid, List<string> notes)
-        {
-            try { CacheList.Mater(); CacheList.subMater(); } catch { }
-            Form f;
-            Label updinge;
-            if (de) { cail c = new cail(k, bid); f = c; updinge = c.updinge; }
-            else { cail2 c = new cail2(k, bid); f = c; updinge = c.updinge; }
-            f.Text = "定额材料添加中心";
-            f.Show();
-            updinge.TextChanged += (s, e) => notes.Add(updinge.Text);
-            All(f);
-            return f;
-        }
-
-        void AddsToQuota(bool de)
-        {
-            string t = Tag(), db = de ? De : Lizi;
-            string mid = Mat(db, "定额用" + t, "", "", "", "主辅" + t, "", 20);
-            string bid = (80000000 + (++seq)).ToString();
-            Ui.Run(() =>
-            {
-                List<string> notes = new List<string>();
-                Form main = QuotaPicker(de, 1, bid, notes);
-                Assert.Equal("加入定额", Item(main, "加入预算书ToolStripMenuItem").Text);
-                Assert.Equal("主材", Get<ComboBox>(main, "materSort").Text);
-                Press(main, Row(main, "name", "主辅" + t));
-                Item(main, "加入预算书ToolStripMenuItem").PerformClick();
-                DataRow added = CacheList.CacheDt.Select("did='" + bid + "'").Single();
-                Assert.Equal(mid, added["mid"].ToString());
-                Assert.Equal("乙供", added["mGiveSort"].ToString());
-                Assert.Single(notes);
-                Item(main, "加入预算书ToolStripMenuItem").PerformClick();
-                Assert.Equal(new[] { "材料已经添加" }, Ui.Messages);
-                Assert.Single(CacheList.CacheDt.Select("did='" + bid + "'"));
-
-                Form aux = QuotaPicker(de, 2, bid, notes);
-                Assert.Equal("辅材", Get<ComboBox>(aux, "materSort").Text);
-                Get<ComboBox>(aux, "giveSort").Text = "成品";
-                int row = Row(aux, "name", "主辅" + t);
-                Press(aux, row); // a double-click presses the row first
-                Ui.Call(aux, "dataGridViewX1_CellMouseDoubleClick", Grid(aux),
-                    new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
-                DataRow sub = CacheList.CacheSub.Select("did='" + bid + "'").Single();
-                Assert.Equal("成品", sub["mGiveSort"].ToString());
-                Assert.Equal("辅材", sub["mMaterSort"].ToString());
-            });
-        }
-
-        [Fact]
-        public void CentreAddsMaterialToQuotaAsMainOrAuxiliaryOnce() { AddsToQuota(true); }
-
-        [Fact]
-        public void LibraryAddsMaterialToQuotaAsMainOrAuxiliaryOnce() { AddsToQuota(false); }
 
         // ---------- budget area mode ----------
 

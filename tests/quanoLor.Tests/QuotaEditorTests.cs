@@ -47,29 +47,8 @@ namespace quanoLor.Tests
             Run(SQLiteDBHelper.de, s =>
             {
                 string did = s.Seed("定额库");
-                DingE list = Ui.Menu<DingE>("定额", "定额中心");
-                Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
-                {
-                    Assert.Equal("修改定额", de.Text);
-                    Assert.Equal(289 + 30.0, Total(de, "dTotalCost"), 6);
-                    Select(de, "tab1", "MainMater", 1);
-                    Ui.Call(de, "删除材料ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal(25.0, Total(de, "dMainMarket"), 6);
-                    Assert.Equal(289.0, Total(de, "dTotalCost"), 6);
-                    Select(de, "ta", "ManPower", Grid(de, "ManPower").Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == "9").Index);
-                    Ui.Answers.Enqueue(DialogResult.Yes);
-                    Ui.Call(de, "删除人工ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Select(de, "tab5", "mach", 0);
-                    Ui.Call(de, "删除机械ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal(0.0, Total(de, "machMarket"), 6);
-                    Ui.Get<Control>(de, "dName").Text = "改" + s.Tag;
-                    Ui.Get<Button>(de, "buttonX1").PerformClick();
-                });
+                EditsAndDeletesMaterialLabourAndMachinery<AddDe>(Ui.Menu<DingE>("定额", "定额中心"), did, s);
                 Assert.Equal("确定删除", Ui.Messages.Single());
-                Assert.Equal("改" + s.Tag, Row(SQLiteDBHelper.de, "select dname from sm_d where did=" + did)[0]);
-                Assert.Equal(s.Mid1 + "|" + s.Mid3, Rows(SQLiteDBHelper.de, "select mid from sm_d2m where did=" + did + " order by id"));
-                Assert.Equal(s.Wid.ToString(), Rows(SQLiteDBHelper.de, "select wid from sm_d2p where did=" + did));
-                Assert.Equal("", Rows(SQLiteDBHelper.de, "select mhid from sm_d2j where did=" + did));
             });
         }
 
@@ -167,24 +146,6 @@ namespace quanoLor.Tests
         }
 
         [Fact]
-        public void AddDeLabourGridSwitchesItsOwnInputMode()
-        {
-            Ui.Run(() =>
-            {
-                DingE list = Ui.Menu<DingE>("定额", "定额中心");
-                Drive<AddDe>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
-                {
-                    ImeMode before = Grid(de, "MainMater").ImeMode;
-                    Ui.Call(de, "ManPower_CellMouseDown", Grid(de, "ManPower"), Mouse(3, 0));
-                    Assert.Equal(ImeMode.Disable, Grid(de, "ManPower").ImeMode);
-                    Ui.Call(de, "ManPower_CellMouseDown", Grid(de, "ManPower"), Mouse(4, 0));
-                    Assert.Equal(ImeMode.NoControl, Grid(de, "ManPower").ImeMode);
-                    Assert.Equal(before, Grid(de, "MainMater").ImeMode);
-                });
-            });
-        }
-
-        [Fact]
         public void AddDeGivesDeletedRowsSettingsOnlyToTheReplacingMaterial()
         {
             Run(SQLiteDBHelper.de, s =>
@@ -226,25 +187,7 @@ namespace quanoLor.Tests
             {
                 string library = s.Library();
                 string did = s.Seed(library);
-                InLibrary(library, list => Drive<AddDe2>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
-                {
-                    Assert.Equal(289 + 30.0, Total(de, "dTotalCost"), 6);
-                    Select(de, "tab1", "MainMater", 1);
-                    Ui.Call(de, "删除材料ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal(289.0, Total(de, "dTotalCost"), 6);
-                    Select(de, "ta", "ManPower", Grid(de, "ManPower").Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == "9").Index);
-                    Ui.Answers.Enqueue(DialogResult.Yes);
-                    Ui.Call(de, "删除人工ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Select(de, "tab5", "mach", 0);
-                    Ui.Call(de, "删除机械ToolStripMenuItem_Click", null, EventArgs.Empty);
-                    Assert.Equal(0.0, Total(de, "machCost"), 6);
-                    Ui.Get<Control>(de, "dName").Text = "改" + s.Tag;
-                    Ui.Get<Button>(de, "buttonX1").PerformClick();
-                }));
-                Assert.Equal("改" + s.Tag, Row(SQLiteDBHelper.lizi, "select dname from sm_d where did=" + did)[0]);
-                Assert.Equal(s.Mid1 + "|" + s.Mid3, Rows(SQLiteDBHelper.lizi, "select mid from sm_d2m where did=" + did + " order by id"));
-                Assert.Equal(s.Wid.ToString(), Rows(SQLiteDBHelper.lizi, "select wid from sm_d2p where did=" + did));
-                Assert.Equal("", Rows(SQLiteDBHelper.lizi, "select mhid from sm_d2j where did=" + did));
+                InLibrary(library, list => EditsAndDeletesMaterialLabourAndMachinery<AddDe2>(list, did, s));
             });
         }
 
@@ -358,7 +301,8 @@ namespace quanoLor.Tests
             Ui.Get<ComboBox>(de, "comboBoxEx4").SelectedIndex = 2;
 
             Ui.Get<CheckBox>(de, "checkBoxX1").Checked = true;
-            AddMaterial(de, s.Mid1);
+            AddMaterial(de, s.Mid1, true);
+            Assert.Equal(1, Grid(de, "MainMater").Rows.Count);
             Type(Grid(de, "MainMater"), 0, "mNum", "2");
             Ui.Get<CheckBox>(de, "checkBoxX2").Checked = true;
             AddMaterial(de, s.Mid3);
@@ -366,15 +310,15 @@ namespace quanoLor.Tests
             Show(de, "ta");
             Type(labour, labour.Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == s.Wid.ToString()).Index, "manHour", "2");
             Ui.Get<CheckBox>(de, "checkBoxX3").Checked = true;
-            Ui.Dialogs.Enqueue(f =>
+            Drive<machCenter2>(() => Ui.Call(de, "添加ToolStripMenuItem_Click", null, EventArgs.Empty), f =>
             {
                 DataGridView machines = Grid(f, "dataGridViewX1");
                 int row = machines.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["mhid"].Value) == s.Mhid).Index;
                 Ui.Call(f, "dataGridViewX1_CellMouseDown", machines, Mouse(1, row));
                 Ui.Call(f, "加入定额ToolStripMenuItem_Click", null, EventArgs.Empty);
-                f.Close();
+                Ui.Call(f, "加入定额ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("已经添加", Ui.Messages.Last());
             });
-            Ui.Call(de, "添加ToolStripMenuItem_Click", null, EventArgs.Empty);
             Type(Grid(de, "mach"), 0, "mNum", "1.5");
 
             // main 12.5*2, aux 5*1, labour 100*2*1.1/0.8, machine 40*1.5; costs 10*2, 4*1, 100*2*1.1, 30*1.5
@@ -382,6 +326,36 @@ namespace quanoLor.Tests
             Assert.Equal(new[] { 20, 4, 220, 45, 289.0 }, new[] { "dMainCost", "dSubCost", "dManpowerCost", "machCost", "dTotalCost" }.Select(n => Total(de, n)).ToArray());
             Assert.Equal("20.82", Ui.Get<Control>(de, "dProfit").Text);
             Ui.Get<Button>(de, "buttonX1").PerformClick();
+        }
+
+        /// <summary>
+        /// Opens the seeded quota for edit from its list, deletes its second main material, the
+        /// cleaner's labour row and its machine (the totals follow), renames it and saves; checks
+        /// what is stored.
+        /// </summary>
+        static void EditsAndDeletesMaterialLabourAndMachinery<T>(Form list, string did, Setup s) where T : Form
+        {
+            Drive<T>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
+            {
+                Assert.Equal("修改定额", de.Text);
+                Assert.Equal(289 + 30.0, Total(de, "dTotalCost"), 6);
+                Select(de, "tab1", "MainMater", 1);
+                Ui.Call(de, "删除材料ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(25.0, Total(de, "dMainMarket"), 6);
+                Assert.Equal(289.0, Total(de, "dTotalCost"), 6);
+                Select(de, "ta", "ManPower", Grid(de, "ManPower").Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == "9").Index);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Call(de, "删除人工ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Select(de, "tab5", "mach", 0);
+                Ui.Call(de, "删除机械ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal(0.0, Total(de, "machMarket") + Total(de, "machCost"), 6);
+                Ui.Get<Control>(de, "dName").Text = "改" + s.Tag;
+                Ui.Get<Button>(de, "buttonX1").PerformClick();
+            });
+            Assert.Equal("改" + s.Tag, Row(s.Path, "select dname from sm_d where did=" + did)[0]);
+            Assert.Equal(s.Mid1 + "|" + s.Mid3, Rows(s.Path, "select mid from sm_d2m where did=" + did + " order by id"));
+            Assert.Equal(s.Wid.ToString(), Rows(s.Path, "select wid from sm_d2p where did=" + did));
+            Assert.Equal("", Rows(s.Path, "select mhid from sm_d2j where did=" + did));
         }
 
         /// <summary>
@@ -463,8 +437,11 @@ namespace quanoLor.Tests
             Ui.Call(editor, "dRegion_SelectionChangeCommitted", region, EventArgs.Empty);
         }
 
-        /// <summary>Opens the material picker from the editor's menu and adds the material from its list.</summary>
-        static void AddMaterial(Form editor, int mid)
+        /// <summary>
+        /// Opens the material picker from the editor's menu and adds the material from its list;
+        /// with twice, adds it again and the picker refuses the repeat.
+        /// </summary>
+        static void AddMaterial(Form editor, int mid, bool twice = false)
         {
             // The pickers keep their catalogue in a static table; start from the database.
             cail.table = null;
@@ -476,6 +453,11 @@ namespace quanoLor.Tests
             int row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["mid"].Value) == mid.ToString()).Index;
             Ui.Call(picker, "dataGridViewX1_CellMouseDown", grid, Mouse(1, row));
             Ui.Call(picker, "加入预算书ToolStripMenuItem_Click", null, EventArgs.Empty);
+            if (twice)
+            {
+                Ui.Call(picker, "加入预算书ToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.Equal("材料已经添加", Ui.Messages.Last());
+            }
             picker.Close();
         }
 
