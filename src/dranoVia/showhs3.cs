@@ -19,7 +19,7 @@ namespace dranoVia
 
         DataTable dt称呼设置 = null;
         /// <summary>
-        /// -1 means no row has been clicked. Header clicks also set it to -1.
+        /// -1 means no row has been clicked since the list was last loaded. Header clicks also set it to -1.
         /// </summary>
         protected int iRows = -1;
 
@@ -240,6 +240,10 @@ namespace dranoVia
             // The data source is set first. Clearing the columns then drops any generated ones,
             // and the fixed set below binds by DataPropertyName.
             data1.DataSource = dt称呼设置;
+            // Every reload ends here: the rows have changed, so no space stays picked.
+            iRows = -1;
+            isjiazai = true;
+            textBoxX3.Text = "空间未选定";
             data1.AutoGenerateColumns = false;
             data1.Columns.Clear();
 
@@ -832,9 +836,9 @@ namespace dranoVia
 
         /// <summary>
         /// Returns true when a ValueChanged handler must do nothing. The isjiazai check comes
-        /// first, so no message box pops up while a row is loading. Because isjiazai starts true
-        /// and is cleared only after a row click, every edit is ignored silently until a row has
-        /// been clicked once.
+        /// first, so no message box pops up while a row is loading. Because isjiazai starts true,
+        /// is set again on each reload and is cleared only after a row click, every edit is
+        /// ignored silently until a row has been clicked.
         /// </summary>
         private bool yz()
         {

@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Data.SQLite;
 using System.Windows.Forms;
 using dranoVia;
 using GalnoRa;
@@ -26,7 +28,7 @@ namespace quanoLor
             Add("机械人工", "机械中心", () => new machCenter2());
             Add("机械人工", "人工", () => Pick(SQLiteDBHelper.lizi, "select wid as 编号,wname as 工种 from sm_w order by wid", id => new addRen(id, false)));
             Add("空间", "空间布局", () => new showhs3());
-            Add("空间", "定额计算公式", () => new yssgs());
+            Add("空间", "定额计算公式", () => Pick(SQLiteDBHelper.de, "select did as 编号,dNum as 定额编号,dName as 定额名称,dTotalMarket as 基价,dUnit as 单位 from dingelist where s1='2' order by dNum", Gongshi));
             Add("空间", "空间模板类别", () => new addhsfl2());
             Add("空间", "添加空间模板", () => Pick(SQLiteDBHelper.lizi, "select id as 编号,n as 类别名称 from a_hsfl2 order by id", id => new addhs2(id)));
             Add("空间", "修改空间模板", () => Pick(SQLiteDBHelper.lizi, "select id as 编号,title as 空间名称,type as 类别 from a_hs2 order by type,xuhao", id => new addhs2(id, false)));
@@ -68,6 +70,18 @@ namespace quanoLor
             showhs3s picker = new showhs3s(db, sql);
             picker.ShowDialog();
             return string.IsNullOrEmpty(picker.n) ? null : open(picker.n);
+        }
+
+        /// <summary>
+        /// 以所选定额的基价为单价打开定额计算公式
+        /// </summary>
+        private static Form Gongshi(string did)
+        {
+            DataRow r = new SQLiteDBHelper(SQLiteDBHelper.de).ExecuteDataTable("select dNum,dName,dTotalMarket,dUnit from dingelist where s1='2' and did=@did", new SQLiteParameter[] { new SQLiteParameter("@did", Convert.ToInt64(did)) }).Rows[0];
+            yssgs f = new yssgs();
+            f.njine = Convert.ToDouble(r["dTotalMarket"]);
+            f.textBoxX3.Text = r["dNum"] + "-" + r["dName"] + "-" + r["dTotalMarket"] + "/" + r["dUnit"];
+            return f;
         }
     }
 }

@@ -156,6 +156,26 @@ namespace quanoLor.Tests
         }
 
         [Fact]
+        public void ReloadingTheSpacesLeavesNoSpacePicked()
+        {
+            Ui.Run(() =>
+            {
+                string title = Unique("Gone");
+                AddSpace(title);
+                showhs3 f = OpenSpaces();
+                Click(f, WaitForRow(f, title));
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Get<ToolStripMenuItem>(f, "删除ToolStripMenuItem").PerformClick();
+                WaitFor(f, () => !Grid(f).Rows.Cast<DataGridViewRow>().Any(r => (r.Cells["name"].Value ?? "").ToString() == title));
+                Assert.Equal("空间未选定", Ui.Get<TextBoxX>(f, "textBoxX3").Text);
+                Ui.Messages.Clear();
+                Ui.Get<DoubleInput>(f, "gs1").Value = 7.25;
+                Assert.Empty(Ui.Messages);
+                Assert.DoesNotContain(Grid(f).Rows.Cast<DataGridViewRow>(), r => (r.Cells["gs1"].Value ?? "").ToString() == "7.25");
+            });
+        }
+
+        [Fact]
         public void ImportCopiesTheTemplateSpacesOfThePickedCategory()
         {
             Ui.Run(() =>
@@ -227,7 +247,8 @@ namespace quanoLor.Tests
                 AddSpace(a);
                 AddSpace(b);
                 new SQLiteDBHelper(SQLiteDBHelper.de).ExecuteNonQuery("update a_hs3 set gs22=12.346,gs24=30 where title=@p", P(a));
-                yssgs f = Ui.Menu<yssgs>("空间", "定额计算公式");
+                string quota = AddQuota(0);
+                yssgs f = OpenFormula(quota);
                 f.njine = 10;
                 DataGridView g = Grid(f);
                 int ra = RowOf(g, a), rb = RowOf(g, b);
@@ -246,7 +267,7 @@ namespace quanoLor.Tests
                 Ui.Get<Button>(f, "buttonX2").PerformClick();
                 Assert.False(f.b);
 
-                yssgs h = Ui.Menu<yssgs>("空间", "定额计算公式");
+                yssgs h = OpenFormula(quota);
                 Assert.NotSame(f, h);
                 Ui.Get<Button>(h, "buttonX4").PerformClick();
                 Assert.Equal("2", Grid(h).Rows[RowOf(Grid(h), b)].Cells["num"].Value.ToString());
@@ -256,6 +277,28 @@ namespace quanoLor.Tests
                 Assert.Equal(14.35, total, 9);
                 Ui.Get<Button>(h, "buttonX1").PerformClick();
                 Assert.True(h.b);
+            });
+        }
+
+        [Fact]
+        public void QuotaFormulaFromTheMenuPricesThePickedQuota()
+        {
+            Ui.Run(() =>
+            {
+                string a = Unique("Hall"), b = Unique("Porch");
+                AddSpace(a);
+                AddSpace(b);
+                string quota = AddQuota(12.5);
+                Ui.Dialogs.Enqueue(d => Ui.Get<Button>(d, "buttonX2").PerformClick());
+                Ui.Menu<Form>("空间", "定额计算公式");
+                Assert.Empty(Application.OpenForms.OfType<yssgs>());
+
+                yssgs f = OpenFormula(quota);
+                Assert.Equal("N" + quota + "-Q" + quota + "-12.5/m2", Ui.Get<TextBoxX>(f, "textBoxX3").Text);
+                DataGridView g = Grid(f);
+                g.Rows[RowOf(g, a)].Cells["num"].Value = "2";
+                g.Rows[RowOf(g, b)].Cells["num"].Value = "3.5";
+                Assert.Equal("68.75", Ui.Get<TextBoxX>(f, "textBoxX2").Text);
             });
         }
 
@@ -275,6 +318,25 @@ namespace quanoLor.Tests
                 Assert.Equal("2.5", Ui.Get<TextBoxX>(f, "textBoxX1").Text);
                 Assert.Equal("10", Ui.Get<TextBoxX>(f, "textBoxX2").Text);
             });
+        }
+
+        /// <summary>Opens 定额计算公式 from the menu, picking the quota in its picker.</summary>
+        static yssgs OpenFormula(string did)
+        {
+            Ui.Dialogs.Enqueue(d => PickRow((showhs3s)d, did));
+            return Ui.Menu<yssgs>("空间", "定额计算公式");
+        }
+
+        /// <summary>Seeds a quota in sm.de whose base price is one machine at the given price; returns its did.</summary>
+        static string AddQuota(double price)
+        {
+            SQLiteDBHelper de = new SQLiteDBHelper(SQLiteDBHelper.de);
+            string did = de.ExecuteDataTable("select ifnull(max(did),0)+1 from sm_d").Rows[0][0].ToString();
+            string mhid = Unique("M");
+            de.ExecuteNonQuery("insert into sm_d(did,dNum,dName,dUnit) values(@p,@q,@r,'m2')", P(did, "N" + did, "Q" + did));
+            de.ExecuteNonQuery("insert into sm_mach(mhid,mDePrice) values(@p,@q)", P(mhid, price));
+            de.ExecuteNonQuery("insert into sm_d2j(did,mhid,mNum) values(@p,@q,1)", P(did, mhid));
+            return did;
         }
 
         static showhs3 OpenSpaces()
