@@ -72,6 +72,27 @@ namespace quanoLor.Tests
         }
 
         [Fact]
+        public void ANewMachineStartsWithNoSupplier()
+        {
+            Ui.Run(() =>
+            {
+                string name = "新机" + Guid.NewGuid().ToString("N").Substring(0, 8);
+                Machine(name + "a");
+                machCenter2 m = Ui.Menu<machCenter2>("机械人工", "机械中心");
+                string shown = null;
+                Ui.Dialogs.Enqueue(f =>
+                {
+                    shown = Ui.Get<ComboBox>(f, "mSupplier").Text;
+                    Ui.Get<TextBox>(f, "mName").Text = name;
+                    Ui.Get<Button>(f, "buttonX1").PerformClick();
+                });
+                Click(m, "添加新设备ToolStripMenuItem");
+                Assert.Equal("", shown);
+                Assert.Equal("", Lizi("select mSupplier from sm_mach where mName=@p", name).Rows[0][0]);
+            });
+        }
+
+        [Fact]
         public void DeletingMachinesAsksFirstAndRemovesOnlyOnYes()
         {
             Ui.Run(() =>

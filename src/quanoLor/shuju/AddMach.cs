@@ -52,7 +52,7 @@ namespace quanoLor.shuju
             // The key for the new row is a timestamp string followed by a random number from 100
             // to 998.
             this.mhid = DateTime.Now.ToString("yyyMMddhhssmm") + random.Next(100, 999).ToString();
-            // This marks a new entry, so Load keeps the save button visible.
+            // This marks a new entry, so Load starts it empty and keeps the save button visible.
             this.add = true;
         }
 
@@ -132,7 +132,7 @@ namespace quanoLor.shuju
         private void AddMach_Load(object sender, EventArgs e)
         {
             this.loadmSupplier();
-            if (this.mhid != null)
+            if (!this.add)
             {
                 SQLiteParameter[] parameters = new SQLiteParameter[] { new SQLiteParameter("@mhid", this.mhid) };
                 DataTable table = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.lizi).ExecuteDataTable("select *  from sm_mach  where mhid=@mhid", parameters);
