@@ -171,6 +171,7 @@ namespace dranoVia
                     GalnoRa.SQLiteDBHelper db = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.lizi);
                     db.ExecuteNonQuery("delete  from sm_d where dming='" + sqlText(this.dataGridViewX1.Rows[iRows].Cells["galnora"].Value.ToString().TrimEnd()) + "'");
                     db.ExecuteNonQuery("delete from  sm_dku where galnora='" + sqlText(this.dataGridViewX1.Rows[iRows].Cells["galnora"].Value.ToString().TrimEnd()) + "'");
+                    quanoLor.shuju.DingE2.table = null;
                     MessageBox.Show("删除成功");
                     backgroundWorker1.RunWorkerAsync();
                     }
@@ -187,6 +188,7 @@ namespace dranoVia
                 {
                 ModeKu db = new ModeKu(this.dataGridViewX1.Rows[iRows].Cells["galnora"].Value.ToString().TrimEnd(), this.dataGridViewX1.Rows[iRows].Cells["galnora2"].Value.ToString().TrimEnd(), this.dataGridViewX1.Rows[iRows].Cells["x"].Value.ToString().TrimEnd(), this.dataGridViewX1.Rows[iRows].Cells["s1"].Value.ToString());
                 db.ShowDialog();
+                quanoLor.shuju.DingE2.table = null;
                 backgroundWorker1.RunWorkerAsync();
                 }
             catch

@@ -352,6 +352,22 @@ namespace quanoLor.Tests
         }
 
         [Fact]
+        public void QuotaCentreStoresNoEmptyRegionName()
+        {
+            Ui.Run(() =>
+            {
+                string lib = Unique("空区库");
+                Quota(SQLiteDBHelper.de, lib, "01-1", "甲");
+                DingE f = Centre(lib);
+                Field<ComboBox>(f, "dSort").Text = "";
+                PickRow(f, "dNum", "01-1");
+                Click(f, "加入工程ToolStripMenuItem");
+                Assert.Equal(new[] { "请输入区域名称" }, Ui.Messages);
+                Assert.Equal(0, Query(SQLiteDBHelper.info, "select * from dn where trim(n)=''").Rows.Count);
+            });
+        }
+
+        [Fact]
         public void QuotaCentreEditNeedsAdminOrItsRight()
         {
             Ui.Run(() =>
@@ -445,6 +461,35 @@ namespace quanoLor.Tests
                     Field<RadioButton>(f, "radioButton1").Checked = true;
                     Assert.Equal(new[] { "01-1", "01-2", "02-1" }, Shown(f));
                 });
+            });
+        }
+
+        [Fact]
+        public void LibraryWindowListsALibraryRenamedOrRemadeAfterItsWindowWasOpen()
+        {
+            Ui.Run(() =>
+            {
+                string lib = NewLibrary("缓存库"), renamed = Unique("缓存改名");
+                Quota(SQLiteDBHelper.lizi, lib, "01-1", "缓存定额");
+                DingE2.table = null;
+                InLibrary(lib, f => Assert.Equal(new[] { "01-1" }, Shown(f)));
+                ShowDeingeKu2 list = Libraries(lib);
+                PickRow(list, "galnora", lib);
+                Dialog(d =>
+                {
+                    Ui.Get<TextBox>(d, "galnora").Text = renamed;
+                    Ui.Get<Button>(d, "buttonX1").PerformClick();
+                });
+                Click(list, "修改库名称ToolStripMenuItem");
+                InLibrary(renamed, f => Assert.Equal(new[] { "01-1" }, Shown(f)));
+
+                // Deleted with its quotas, then made again under the same name: it lists none.
+                Ui.WaitFor(() => Column(list, "galnora").Contains(renamed));
+                PickRow(list, "galnora", renamed);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Click(list, "删除该库定额ToolStripMenuItem");
+                Exec(SQLiteDBHelper.lizi, "insert into sm_dku(galnora,x,content,type) values('" + renamed + "',9,'','报价定额库')");
+                InLibrary(renamed, f => Assert.Empty(Shown(f)));
             });
         }
 

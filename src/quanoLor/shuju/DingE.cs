@@ -901,10 +901,10 @@ namespace quanoLor.shuju
             else
             {
                 addysh();
-                // A new region name is stored in dn so that dataCombox lists it next time.
+                // A new, non-empty region name is stored in dn so that dataCombox lists it next time.
                 SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.info);
                 DataTable dt = sh.ExecuteDataTable("select n from dn where n = '" + sqlText(dSort.Text) + "'");
-                if (dt.Rows.Count == 0)
+                if (dt.Rows.Count == 0 && dSort.Text.Trim() != "")
                 {
                     sh.ExecuteNonQuery("insert into dn(n) values('" + sqlText(dSort.Text) + "')");
                 }
