@@ -55,9 +55,11 @@ create table sm_d2d (
   oNum real
 );
 
+-- mid keys a material, as mhid a machine and wid a trade: a row stored again under its id
+-- (Tongbu's imports) replaces the row.
 -- mProfit is a factor (1.25 = 25 %), mMarket the market/quota price ratio (decailiao.cs).
 create table sm_dm (
-  mid integer,
+  mid integer unique on conflict replace,
   mClassfy text,
   bigSort text,
   smallSort text,
@@ -83,7 +85,7 @@ create table sm_dm (
 
 create table sm_mach (
   id integer primary key autoincrement,
-  mhid text,
+  mhid text unique on conflict replace,
   mName text,
   mUnit text,
   mPrice real,
@@ -95,7 +97,7 @@ create table sm_mach (
 );
 
 create table sm_w (
-  wid integer,
+  wid integer unique on conflict replace,
   wName text,
   wProfit real,
   pError real,

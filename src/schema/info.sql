@@ -27,9 +27,10 @@ create table sm_f (
   beizhu2 text
 );
 
--- Budget levels: 99 is reserved, new levels are numbered after the highest other bid.
+-- Budget levels: 99 is reserved, new levels are numbered after the highest other bid;
+-- a level stored again under its bid (Tongbu's import) replaces it.
 create table sm_l (
-  bid integer,
+  bid integer unique on conflict replace,
   bname text,
   bgcost real,
   bgratio real,

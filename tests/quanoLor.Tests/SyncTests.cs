@@ -15,14 +15,14 @@ namespace quanoLor.Tests
     /// </summary>
     public class SyncTests
     {
-        // Each button adds the server's rows to its local table (sm_l and sm_f in infoys.dll):
+        // Each button stores the server's rows in its local table (sm_l and sm_f in infoys.dll):
         // materials priced for the company through sm_c2m, budget levels without bid 99.
         [Theory]
         [InlineData("button1", "sm_dm where mid=1 and mprofit=1.3 and mmarket=1.15", 1, "2材料数据同步完成")]
         [InlineData("button2", "sm_d2m where did=1001", 3, "2定额数据同步完成")]
         [InlineData("button3", "sm_mach where mhid in ('1','2')", 2, "机械1")]
         [InlineData("button4", "sm_w where wid=2 and wname='瓦工' and wprice=320", 1, "人工4")]
-        [InlineData("button5", "info:sm_l where bid in (1,2,99)", 2, "预算级别1")]
+        [InlineData("button5", "info:sm_l where bname in ('标准','优惠','保留')", 2, "预算级别1")]
         [InlineData("button6", "info:sm_f where mingcheng='管理费' and bili=5 and class='1'", 1, "综合费率2")]
         [InlineData("button7", "sm_d2p where did=1001 and wid in (2,9)", 2, "1")]
         [InlineData("button8", "sm_d2j where did=1001 and mhid='1' and mnum=0.05", 1, "0")]
@@ -38,13 +38,45 @@ namespace quanoLor.Tests
                 Exec(SQLiteDBHelper.de, "delete from sm_d2p where id in (" + Keys("select pid from sm_p") + ")");
                 Exec(SQLiteDBHelper.de, "delete from sm_d2j where d2mh in (" + Keys("select d2mh from sm_demach") + ")");
                 int before = Count(db, rows);
-                string table = rows.Split(' ')[0];
-                object top = new SQLiteDBHelper(db).ExecuteDataTable("select ifnull(max(rowid),0) from " + table).Rows[0][0];
-                Ui.Get<Button>(f, button).PerformClick();
-                Ui.WaitFor(() => Ui.Get<Label>(f, "label1").Text == label && !Busy(f));
-                Assert.Equal(before + added, Count(db, rows));
-                // The imports add and never replace: drop the copies so other tests see the files as they were.
-                Exec(db, "delete from " + table + " where rowid > " + top);
+                Kept(db, rows.Split(' ')[0], () =>
+                {
+                    Ui.Get<Button>(f, button).PerformClick();
+                    Ui.WaitFor(() => Ui.Get<Label>(f, "label1").Text == label && !Busy(f));
+                    Assert.Equal(before + added, Count(db, rows));
+                });
+            });
+        }
+
+        [Fact]
+        public void TongbuImportsRunTwiceKeepOneRowPerIdAndQuotaPricesAddUp()
+        {
+            Ui.Run(() =>
+            {
+                Tongbu f = Ui.Menu<Tongbu>("同步", "导入ERP数据");
+                string de = SQLiteDBHelper.de, info = SQLiteDBHelper.info;
+                Kept(de, "sm_w", () => Kept(de, "sm_dm", () => Kept(info, "sm_l", () =>
+                {
+                    foreach (string[] b in new[] { new[] { "button4", "人工4" }, new[] { "button5", "预算级别1" }, new[] { "button1", "2材料数据同步完成" } })
+                        for (int run = 0; run < 2; run++)
+                        {
+                            Ui.Get<Button>(f, b[0]).PerformClick();
+                            Ui.WaitFor(() => Ui.Get<Label>(f, "label1").Text == b[1] && !Busy(f));
+                        }
+                    Assert.Equal(5, Count(de, "sm_w where wid in (1,2,9,10,11)"));
+                    Assert.Equal(3, Count(info, "sm_l where bid in (1,2,99)"));
+                    Assert.Equal(3, Count(de, "sm_dm where mid in (1,2,3)"));
+
+                    // A quota of material 1 (quota price 60 / (2 - 1.3)) and one hour of trade 1 (300).
+                    int did = new Random().Next(100000000, 900000000);
+                    Exec(de, $"insert into sm_d(did,dming,dNum,dName) values({did},'同步库{did}','T-1','同步定额')");
+                    Exec(de, $"insert into sm_d2m(did,mid,mnum,mwastageratio) values({did},1,1,0)");
+                    Exec(de, $"insert into sm_d2p(did,wid,manhour,perror,pprofit) values({did},1,1,0,0)");
+                    DingE d = Ui.Menu<DingE>("定额", "定额中心");
+                    Ui.WaitFor(() => Ui.Get<Label>(d, "label1").Text.StartsWith("定额数据共"));
+                    Ui.Get<ComboBox>(d, "comboBoxEx2").Text = "同步库" + did;
+                    DataGridViewRow row = Ui.Get<DataGridView>(d, "dataGridViewX1").Rows.Cast<DataGridViewRow>().Single(r => Convert.ToString(r.Cells["dNum"].Value) == "T-1");
+                    Assert.Equal(Math.Round(60 / 0.7 + 300, 2), Convert.ToDouble(row.Cells["dTotalMarket"].Value));
+                })));
             });
         }
 
@@ -116,6 +148,14 @@ namespace quanoLor.Tests
         static bool Busy(Form f)
         {
             return Enumerable.Range(1, 5).Any(i => Ui.Get<BackgroundWorker>(f, "backgroundWorker" + i).IsBusy);
+        }
+
+        /// <summary>Runs the action, then puts the table back as it was for the other tests.</summary>
+        static void Kept(string db, string table, Action act)
+        {
+            Exec(db, "create table kept_" + table + " as select * from " + table);
+            try { act(); }
+            finally { Exec(db, "delete from " + table + "; insert into " + table + " select * from kept_" + table + "; drop table kept_" + table); }
         }
 
         static string Keys(string serverSql)

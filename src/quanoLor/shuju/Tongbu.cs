@@ -40,9 +40,8 @@ namespace quanoLor.shuju
             if (dt22.Rows.Count > 0)
             {
 
-                // Nothing is deleted from sm_dm first, so a second run inserts the same rows
-                // again. Whether that duplicates rows or fails depends on the keys of the local
-                // table.
+                // Nothing is deleted from sm_dm first: a second run inserts the same rows again,
+                // and each replaces the local row of its mid (the schema's key).
                 for (int index = 0; index < dt22.Rows.Count; index++)
                 {
                     string query = "insert into sm_dm( mid,mclassfy,bigsort,smallsort,msort,mname,mLevel,mBrand,mModel,mSpec,mUnitsf,mUnitsS,mBoxingf,mBoxings,mhit,imgnum,mremark,msupplier,mcost,mprofit,mmarket,mdinge) ";
