@@ -194,6 +194,38 @@ namespace quanoLor.Tests
             });
         }
 
+        [Fact]
+        public void AddDeReopenedQuotaShowsOwnColumnsAndLabourTotals()
+        {
+            Run(SQLiteDBHelper.de, s =>
+            {
+                string did = s.Seed("定额库");
+                DingE list = Ui.Menu<DingE>("定额", "定额中心");
+                Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de => Labour(de, s));
+            });
+        }
+
+        [Fact]
+        public void AddDeAddsMaterialWhileACellIsInEdit()
+        {
+            Run(SQLiteDBHelper.de, s =>
+            {
+                string did = s.Seed("定额库");
+                DingE list = Ui.Menu<DingE>("定额", "定额中心");
+                Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
+                {
+                    // Mono starts editing a selected cell that is right-clicked again.
+                    DataGridView aux = Grid(de, "SubMater");
+                    Select(de, "tab2", "SubMater", 0);
+                    aux.CurrentCell = aux.Rows[0].Cells["mNum"];
+                    Assert.True(aux.BeginEdit(true));
+                    AddMaterial(de, s.Mid4);
+                    Ui.Pump();
+                    Assert.Equal(new[] { s.Mid3, s.Mid4 }, aux.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToInt32(r.Cells["mid"].Value)).ToArray());
+                });
+            });
+        }
+
         // ---- AddDe2 -----------------------------------------------------------------------
 
         [Fact]
@@ -327,6 +359,17 @@ namespace quanoLor.Tests
             });
         }
 
+        [Fact]
+        public void AddDe2ReopenedQuotaShowsOwnColumnsAndLabourTotals()
+        {
+            Run(SQLiteDBHelper.lizi, s =>
+            {
+                string library = s.Library();
+                string did = s.Seed(library);
+                InLibrary(library, list => Drive<AddDe2>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de => Labour(de, s)));
+            });
+        }
+
         // ---- shared steps -----------------------------------------------------------------
 
         /// <summary>Runs a test on the UI thread with its own trade, materials and machine.</summary>
@@ -386,8 +429,8 @@ namespace quanoLor.Tests
 
         /// <summary>
         /// Two materials with typed quantities; the second is deleted and replaced: the
-        /// replacement takes the deleted row's quantity, wastage and supply, the first row keeps
-        /// its own, and a material added after that starts empty.
+        /// replacement takes the deleted row's quantity, wastage and supply (and its 小计 follows),
+        /// the first row keeps its own, and a material added after that starts empty.
         /// </summary>
         static void Replace(Form de, Setup s)
         {
@@ -407,6 +450,29 @@ namespace quanoLor.Tests
             AddMaterial(de, s.Mid4);
             Assert.Equal(new[] { s.Mid1 + " 2 0 乙供", s.Mid3 + " 3 5 成品", s.Mid4 + " 0 0 乙供" },
                 main.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["mid"].Value + " " + r.Cells["mNum"].Value + " " + Convert.ToDecimal(r.Cells["mWastageRatio"].Value).ToString("0.##") + " " + r.Cells["mGiveSort"].Value).ToArray());
+            // The replacement's 小计 counts as typing its quantity would: 5 × 3 × 1.05.
+            Assert.Equal(25 + 15.75, Total(de, "dMainMarket"), 6);
+        }
+
+        /// <summary>
+        /// A seeded quota reopened for edit: its grids hold only the editor's columns, the labour
+        /// totals are the same before and after the 人工 tab is first shown, 工日单价 refuses
+        /// typing, and a typed 人工价格 300 (cost 200, error 10 %) sets the profit to 80/300.
+        /// </summary>
+        static void Labour(Form de, Setup s)
+        {
+            Assert.Equal(new[] { 15, 15, 11, 13 }, new[] { "MainMater", "SubMater", "ManPower", "mach" }.Select(g => Grid(de, g).ColumnCount).ToArray());
+            string[] totals = { "dManpowerMarket", "dManpowerCost", "dTotalMarket" };
+            Assert.Equal(new[] { 275, 220, 402.5 }, totals.Select(n => Total(de, n)).ToArray());
+            Show(de, "ta");
+            Ui.Pump();
+            Assert.Equal(new[] { 275, 220, 402.5 }, totals.Select(n => Total(de, n)).ToArray());
+            DataGridView labour = Grid(de, "ManPower");
+            int row = labour.Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == s.Wid.ToString()).Index;
+            labour.CurrentCell = labour.Rows[row].Cells["pPrice"];
+            Assert.False(labour.BeginEdit(true));
+            Type(labour, row, "pTotal", "300");
+            Assert.Equal(80 / 3.0, Convert.ToDouble(labour.Rows[row].Cells["pProfit"].Value), 6);
         }
 
         /// <summary>Opens the library from 定额库 (its DingE2 is modal) and runs body in it.</summary>
@@ -494,8 +560,7 @@ namespace quanoLor.Tests
         /// <summary>Types a value into a grid cell the way the user does (edit, then leave the cell).</summary>
         static void Type(DataGridView grid, int row, string column, string text)
         {
-            // The editor's own column (mono's grid keeps the columns it generated on binding too).
-            grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().Last(c => c.Name == column).Index];
+            grid.CurrentCell = grid.Rows[row].Cells[column];
             Assert.True(grid.BeginEdit(true));
             grid.EditingControl.Text = text;
             Assert.True(grid.EndEdit());

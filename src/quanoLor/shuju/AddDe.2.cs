@@ -163,9 +163,12 @@ namespace quanoLor.shuju
             mSupplier.Visible = false;
 
 
-            // Binding first can auto-generate columns. Clear then removes them, so only the
-            // columns below are shown.
+            // Binding first can auto-generate columns. Clear then removes them and generation is
+            // turned off (mono binds again as columns are added), so only the columns below are
+            // shown. A cell still in edit is ended first, as its column is about to go.
             mach.DataSource = machDt;
+            mach.AutoGenerateColumns = false;
+            mach.EndEdit();
             mach.Columns.Clear();
             // The order of this array fixes the column indexes used below.
             mach.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { mhid1,did,mhid,mName, mUint, mPrice, mDePrice ,mNum, mProfit,mRemPrice,mTotal,mRemark,mSupplier});
@@ -184,6 +187,7 @@ namespace quanoLor.shuju
                 }
             }
             instjx();
+            changeMach();
         }
         /// <summary>
         /// Odd-indexed rows get the light blue background and even rows white. This runs only when
@@ -323,6 +327,7 @@ namespace quanoLor.shuju
                 ManPower.DataSource = sql.ExecuteDataTable("select sm_d2pp.id as  pid,did,sm_d2pp.wid as wid,sm_wp.wName as psort,manhour,pprice,sm_d2pp.manHour* sm_wp.wPrice AS pCost,sm_d2pp.perror as perror,pprofit,sm_d2pp.manHour * sm_wp.wPrice *(1+sm_d2pp.perror/100)  / (1-pProfit/100)  AS pTotal ,premark from sm_d2pp,sm_wp where sm_d2pp.wid=sm_wp.wid  and did='" + SqlText(bid) + "'");
 
             }
+            ManPower.AutoGenerateColumns = false;
             ManPower.Columns.Clear();
             // The indexes in this array are used by instrg. Index 4 is pPrice.
             ManPower.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { pid, wid, mWorkerSort3, manHour, pPrice, pCost, pError, pProfit, pTotal, pRemark, did });
@@ -335,6 +340,9 @@ namespace quanoLor.shuju
                 }
             }
             instrg();
+            // Mono raises DataBindingComplete while the columns are still being added, so the
+            // totals are worked out again once they are all in.
+            ChangePower();
         }
         private void instrg()
         {
@@ -473,9 +481,12 @@ namespace quanoLor.shuju
             d2mid.DataPropertyName = "d2mid";
 
             SubMater.DataSource = SubMaterDT;
+            SubMater.AutoGenerateColumns = false;
+            SubMater.EndEdit();
             SubMater.Columns.Clear();
             SubMater.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { mWorkerSort2, mName, mBrand, Units, Price, mNum, mWastageRatio, mTotal, mGiveSort, d2mid, mcost, imgNum, mid, did, mMaterSort });
             installsm();
+            ChangeSub();
         }
         /// <summary>
         /// Main material grid. Name, brand, unit, price and subtotal are read-only, so only
@@ -590,9 +601,12 @@ namespace quanoLor.shuju
             d2mid.DataPropertyName = "d2mid";
 
             MainMater.DataSource = MainMaterDT;
+            MainMater.AutoGenerateColumns = false;
+            MainMater.EndEdit();
             MainMater.Columns.Clear();
             MainMater.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {mWorkerSort,mName, mBrand, Units, Price, mNum, mWastageRatio, mTotal, mGiveSort, d2mid, mcost, imgNum, mid, did, mMaterSort });
             installmm();
+            ChangeMain();
         }
 
         /// <summary>

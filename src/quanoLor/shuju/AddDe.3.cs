@@ -236,9 +236,9 @@ namespace quanoLor.shuju
                 dbMainMater();
                 // The last row with an empty or "-1" d2mid is the material just added. It takes
                 // the wastage, quantity and supply type that del() saved in l, so a replaced
-                // material keeps those settings; l is then emptied, so other new rows keep what
-                // was typed. The loop counts the cache table but indexes grid rows, so the two
-                // must stay aligned.
+                // material keeps those settings and its 小计 is worked out as CellEndEdit does; l
+                // is then emptied, so other new rows keep what was typed. The loop counts the
+                // cache table but indexes grid rows, so the two must stay aligned.
                 for (int i = MainMaterDT.Rows.Count - 1; i >= 0 && l.Count == 3; i--)
                 {
                     string sid = "";
@@ -254,6 +254,7 @@ namespace quanoLor.shuju
                         MainMater.Rows[i].Cells["mWastageRatio"].Value = System.Convert.ToDecimal(l[0]);
                         MainMater.Rows[i].Cells["mNum"].Value = l[1];
                         MainMater.Rows[i].Cells["mGiveSort"].Value = l[2];
+                        MainMater_CellEndEdit(MainMater, new DataGridViewCellEventArgs(0, i));
                         l.Clear();
                     }
                 }
@@ -278,6 +279,7 @@ namespace quanoLor.shuju
                         SubMater.Rows[i].Cells["mWastageRatio"].Value = System.Convert.ToDecimal(l[0]);
                         SubMater.Rows[i].Cells["mNum"].Value = l[1];
                         SubMater.Rows[i].Cells["mGiveSort"].Value = l[2];
+                        SubMater_CellEndEdit(SubMater, new DataGridViewCellEventArgs(0, i));
                         l.Clear();
                     }
                 }

@@ -137,8 +137,11 @@ namespace quanoLor.shuju
             mSupplier.Visible = false;
             mach.DataSource = machDt;
             // The DataSource is set first, and with automatic column generation on, binding
-            // creates a column per field. Clearing afterwards drops those, so only the hand-built
-            // columns below remain. They bind by DataPropertyName.
+            // creates a column per field. Clearing afterwards drops those and generation is turned
+            // off (mono binds again as columns are added), so only the hand-built columns below
+            // remain. They bind by DataPropertyName. A cell still in edit is ended first.
+            mach.AutoGenerateColumns = false;
+            mach.EndEdit();
             mach.Columns.Clear();
             mach.Columns.AddRange(new DataGridViewColumn[] { d2mh, did, mhid, mName, mUint, mPrice,mDePrice, mNum, mProfit, mRemPrice, mTotal, mRemark, mSupplier });
             if (mach.Rows.Count > 0)
@@ -154,6 +157,7 @@ namespace quanoLor.shuju
                 }
             }
             instjx();
+            changeMach();
         }
         void instjx()
         {
@@ -285,6 +289,7 @@ namespace quanoLor.shuju
             }
             // mWorkerSort3 is a field reused on every call, not a new column. A column cannot be
             // added to a grid that already holds it, so the Clear must come before AddRange.
+            ManPower.AutoGenerateColumns = false;
             ManPower.Columns.Clear();
             ManPower.Columns.AddRange(new DataGridViewColumn[] { pid, wid, mWorkerSort3, manHour, pPrice, pCost, pError, pProfit, pTotal, pRemark, did2 });
             if (ManPower.Rows.Count > 0)
@@ -297,6 +302,9 @@ namespace quanoLor.shuju
                 }
             }
             instrg();
+            // Mono raises DataBindingComplete while the columns are still being added, so the
+            // totals are worked out again once they are all in.
+            ChangePower();
         }
         void instrg()
         {
@@ -420,9 +428,12 @@ namespace quanoLor.shuju
             d2mid.Visible = false;
             d2mid.DataPropertyName = "d2mid";
             SubMater.DataSource = SubMaterDT;
+            SubMater.AutoGenerateColumns = false;
+            SubMater.EndEdit();
             SubMater.Columns.Clear();
             SubMater.Columns.AddRange(new DataGridViewColumn[] { mWorkerSort2, mName, mBrand, Unit, Price, mNum, mWastageRatio, mTotal, mGiveSort, d2mid, mcost, imgNum, mid, did, mMaterSort });
             installsm();
+            ChangeSub();
 
         }
         /// <summary>
@@ -527,9 +538,12 @@ namespace quanoLor.shuju
             d2mid.Visible = false;
             d2mid.DataPropertyName = "d2mid";
             MainMater.DataSource = MainMaterDT;
+            MainMater.AutoGenerateColumns = false;
+            MainMater.EndEdit();
             MainMater.Columns.Clear();
             MainMater.Columns.AddRange(new DataGridViewColumn[] { mWorkerSort, mName, mBrand, Unit, Price, mNum, mWastageRatio, mTotal, mGiveSort, d2mid, mcost, imgNum, mid, did, mMaterSort });
             installmm();
+            ChangeMain();
         }
         void installsm()
         {

@@ -177,12 +177,14 @@ namespace quanoLor.shuju
 					{
 					}
 					// The last row with an empty or -1 d2mid, the material just added, takes the
-					// waste ratio, quantity and give-sort saved by del(); l is then emptied.
+					// waste ratio, quantity and give-sort saved by del(), and its 小计 is worked out
+					// as CellEndEdit does; l is then emptied.
 					if (a == "" || a == "-1")
 					{
 						this.MainMater.Rows[i].Cells["mWastageRatio"].Value = Convert.ToDecimal(this.l[0]);
 						this.MainMater.Rows[i].Cells["mNum"].Value = this.l[1];
 						this.MainMater.Rows[i].Cells["mGiveSort"].Value = this.l[2];
+						this.MainMater_CellEndEdit(this.MainMater, new DataGridViewCellEventArgs(0, i));
 						this.l.Clear();
 					}
 				}
@@ -207,6 +209,7 @@ namespace quanoLor.shuju
 						this.SubMater.Rows[j].Cells["mWastageRatio"].Value = Convert.ToDecimal(this.l[0]);
 						this.SubMater.Rows[j].Cells["mNum"].Value = this.l[1];
 						this.SubMater.Rows[j].Cells["mGiveSort"].Value = this.l[2];
+						this.SubMater_CellEndEdit(this.SubMater, new DataGridViewCellEventArgs(0, j));
 						this.l.Clear();
 					}
 				}
