@@ -360,16 +360,23 @@ namespace quanoLor.Tests
         }
 
         [Fact]
-        public void QuotaCentreStoresNoEmptyRegionName()
+        public void QuotaCentreAndLibraryWindowStoreNoEmptyRegionName()
         {
             Ui.Run(() =>
             {
-                string lib = Unique("空区库");
+                string lib = NewLibrary("空区库");
                 Quota(SQLiteDBHelper.de, lib, "01-1", "甲");
-                DingE f = Centre(lib);
-                Field<ComboBox>(f, "dSort").Text = "";
-                PickRow(f, "dNum", "01-1");
-                Click(f, "加入工程ToolStripMenuItem");
+                Quota(SQLiteDBHelper.lizi, lib, "01-1", "甲");
+                Action<Form> addToBlankRegion = f =>
+                {
+                    Field<ComboBox>(f, "dSort").Text = "";
+                    PickRow(f, "dNum", "01-1");
+                    Click(f, "加入工程ToolStripMenuItem");
+                };
+                addToBlankRegion(Centre(lib));
+                DingE2.table = null;
+                // The library window's message box opens inside a dialog handler: Nested closes it.
+                InLibrary(lib, f => { Nested(box => { }); addToBlankRegion(f); });
                 Assert.Equal(new[] { "请输入区域名称" }, Ui.Messages);
                 Assert.Equal(0, Query(SQLiteDBHelper.info, "select * from dn where trim(n)=''").Rows.Count);
             });

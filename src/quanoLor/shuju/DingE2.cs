@@ -660,14 +660,14 @@ namespace quanoLor.shuju {
         private void 加入工程ToolStripMenuItem_Click(object sender, EventArgs e) {
             // In addde mode, the selected norms are linked under norm ysh in sm_d2d. Otherwise
             // they are added to the area named in dSort, and the area name is stored in dn if it
-            // is new.
+            // is new and not empty.
             if (addde) {
                 addysh2();
             } else {
                 this.addysh();
                 SQLiteDBHelper sqlde = new SQLiteDBHelper(SQLiteDBHelper.info);
                 DataTable dtl = sqlde.ExecuteDataTable("select n from dn where n = '" + sqlText(dSort.Text) + "'");
-                if (dtl.Rows.Count == 0) {
+                if (dtl.Rows.Count == 0 && dSort.Text.Trim() != "") {
                     sqlde.ExecuteNonQuery("insert into dn(n) values('" + sqlText(dSort.Text) + "')");
                 }
             }
