@@ -297,6 +297,42 @@ namespace quanoLor.Tests
         }
 
         [Fact]
+        public void TypingIntoTheNewRowStoresTheFeeRowAfterTheHighestNumber()
+        {
+            Ui.Run(() =>
+            {
+                zhset z = Ui.Menu<zhset>("费用", "新建综合费用");
+                DataGridView g = Loaded(z);
+                string kid = Ui.Get<string>(z, "kid");
+                int top = Fees(kid).Rows.Cast<DataRow>().Max(r => Convert.ToInt32(r["ord"]));
+                int row = g.NewRowIndex;
+                Type(z, row, "gs", "(t1)*bili");
+                Type(z, row, "qufei", "税金");
+                Reloaded(z);
+                DataRow f = Fees(kid).Select("gongsi='(t1)*bili'").Single();
+                Assert.Equal(new object[] { "税金", top + 1 }, new object[] { f["mingcheng"], Convert.ToInt32(f["ord"]) });
+            });
+        }
+
+        [Fact]
+        public void FeeRowAddedAfterADeleteIsNumberedAfterTheHighestNumber()
+        {
+            Ui.Run(() =>
+            {
+                zhset z = Ui.Menu<zhset>("费用", "新建综合费用");
+                Loaded(z);
+                string kid = Ui.Get<string>(z, "kid");
+                int top = Fees(kid).Rows.Cast<DataRow>().Max(r => Convert.ToInt32(r["ord"]));
+                Press(z, 1);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Get<ToolStripMenuItem>(z, "删除行ToolStripMenuItem").PerformClick();
+                Reloaded(z);
+                AddRow(z, "管理费", "(t1)*bili", "甲");
+                Assert.Equal(top + 1, Convert.ToInt32(Fees(kid).Select("shuoming='甲'")[0]["ord"]));
+            });
+        }
+
+        [Fact]
         public void DeletingAFeeRowAsksFirst()
         {
             Ui.Run(() =>
@@ -440,9 +476,21 @@ namespace quanoLor.Tests
             Reloaded(z);
         }
 
+        /// <summary>Typing into a cell through the grid's own edit path: press, edit control text, end of edit.</summary>
+        static void Type(zhset z, int row, string column, string text)
+        {
+            DataGridView g = Ui.Get<DataGridView>(z, "dataGridViewX1");
+            Press(z, row);
+            g.CurrentCell = g.Rows[row].Cells[column];
+            g.BeginEdit(true);
+            g.EditingControl.Text = text;
+            g.NotifyCurrentCellDirty(true);
+            g.EndEdit();
+        }
+
         /// <summary>
-        /// Fills a new row (as the grid does once the user starts one) and ends the formula edit.
-        /// Mono's grid cannot be driven through its own new row (it throws on leaving it).
+        /// Fills a new row (as the grid does once the user starts one) and ends the formula edit
+        /// through the handler.
         /// </summary>
         static void AddRow(zhset z, string system, string formula, string name)
         {

@@ -228,6 +228,32 @@ namespace quanoLor.Tests
         [Fact]
         public void LibraryDeletesUnusedMaterialAndRefusesOneUsedByAQuota() { DeletesUnusedAndRefusesQuotaMaterial(false); }
 
+        void ListsTheRemainingMaterialsAfterADelete(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi;
+            foreach (string n in new[] { "留一", "删去", "留二" })
+                Mat(db, "剩类" + t, "", "", "", n + t, "", 10);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(de);
+                List<string> rest = Names(f).Where(n => n != "删去" + t).ToList();
+                Select(f, "删去" + t);
+                Press(f, Row(f, "name", "删去" + t));
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                if (de)
+                    Ui.Call(f, "删除ToolStripMenuItem_Click", null, EventArgs.Empty); // the item is hidden in cail
+                else
+                    Item(f, "删除ToolStripMenuItem").PerformClick();
+                Assert.Equal(rest, Names(f)); // before any 刷新
+            });
+        }
+
+        [Fact]
+        public void CentreListsExactlyTheRemainingMaterialsAfterADelete() { ListsTheRemainingMaterialsAfterADelete(true); }
+
+        [Fact]
+        public void LibraryListsExactlyTheRemainingMaterialsAfterADelete() { ListsTheRemainingMaterialsAfterADelete(false); }
+
         // ---------- price adjustment (bili) ----------
 
         /// <summary>
@@ -271,6 +297,32 @@ namespace quanoLor.Tests
 
         [Fact]
         public void LibraryAdjustsPricesOfEverySelectedMaterialAdminOnly() { AdjustsSelectedPrices(false); }
+
+        /// <summary>材料中心's 修改 loads the material from lizi, so it shows the adjusted cost.</summary>
+        [Fact]
+        public void CentreAdjustedPriceIsWhatItsEditorShows()
+        {
+            string t = Tag();
+            string mid = Mat(De, "两库" + t, "", "", "", "两库" + t, "", 50);
+            Sql(Lizi, "insert into sm_dm(mid,mName,mCost,mProfit,mMarket) values(@p0,@p1,50,1.25,1)", mid, "两库" + t);
+            Ui.Run(() =>
+            {
+                Form f = OpenCatalogue(true);
+                Select(f, "两库" + t);
+                Ui.Dialogs.Enqueue(d =>
+                {
+                    Get<DevComponents.Editors.IntegerInput>(d, "integerInput1").Value = 110;
+                    Click(d, "buttonX1");
+                });
+                Item(f, "调整材料价格ToolStripMenuItem").PerformClick();
+                Idle(f);
+                double shown = 0;
+                Press(f, Row(f, "name", "两库" + t));
+                Ui.Dialogs.Enqueue(d => { shown = Num(d, "mcost").Value; d.Close(); });
+                Item(f, "修改ToolStripMenuItem").PerformClick();
+                Assert.Equal(55.0, shown, 6);
+            });
+        }
 
         // ---------- quota mode: adding to the quota being edited ----------
 
@@ -328,6 +380,23 @@ namespace quanoLor.Tests
 
         [Fact]
         public void LibraryAddsMaterialToQuotaAsMainOrAuxiliaryOnce() { AddsToQuota(false); }
+
+        [Fact]
+        public void LibraryAddToQuotaBeforeARowIsPressedDoesNothing()
+        {
+            Ui.Run(() =>
+            {
+                // As AddDe2's 添加材料 opens it.
+                cail2 f = new cail2(1, (80000000 + (++seq)).ToString());
+                f.Text = "定额材料添加中心";
+                f.Show();
+                All(f);
+                int signals = 0;
+                f.updinge.TextChanged += (s, e) => signals++;
+                Item(f, "加入预算书ToolStripMenuItem").PerformClick();
+                Assert.Equal(0, signals);
+            });
+        }
 
         // ---------- budget area mode ----------
 
@@ -548,6 +617,27 @@ namespace quanoLor.Tests
 
         [Fact]
         public void LibraryEditorListsCategoryValuesWarnsOnStockAndHidesCostFromNonAdmins() { ListsCategoryValuesWarnsAndHidesCost(false); }
+
+        /// <summary>The lists at open belong to the category shown ('!' puts the test's category first).</summary>
+        void ListsSubCategoriesOfTheCategoryShownAtOpen(bool de)
+        {
+            string t = Tag(), db = de ? De : Lizi;
+            Mat(db, "!首" + t, "大首" + t, "", "中首" + t, "首料" + t, "", 1);
+            Ui.Run(() =>
+            {
+                Form d = Editor(de);
+                string shown = Get<ComboBox>(d, "mClassfy").Text;
+                List<string> sorts = Sql(db, "select distinct rtrim(mSort) from sm_dm where mSort!='' and mClassfy=@p0", shown).Rows.Cast<DataRow>().Select(r => r[0].ToString()).ToList();
+                Assert.Equal(sorts.OrderBy(s => s), Get<ComboBox>(d, "mSort").Items.Cast<DataRowView>().Select(r => r["m"].ToString()).OrderBy(s => s));
+                d.Close();
+            });
+        }
+
+        [Fact]
+        public void EditorListsSubCategoriesOfTheCategoryShownAtOpen() { ListsSubCategoriesOfTheCategoryShownAtOpen(true); }
+
+        [Fact]
+        public void LibraryEditorListsSubCategoriesOfTheCategoryShownAtOpen() { ListsSubCategoriesOfTheCategoryShownAtOpen(false); }
 
         // ---------- tihuan ----------
 

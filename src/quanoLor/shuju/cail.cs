@@ -344,7 +344,7 @@ namespace quanoLor.shuju
                         }
                         for (int i = rows.Count - 1; i >= 0; i--)
                         {
-                            dataGridViewX1.Rows.Remove(rows[i]);
+                            ((DataTable)dataGridViewX1.DataSource).Rows.Remove(((DataRowView)rows[i].DataBoundItem).Row);
                         }
                     }
                     catch
@@ -1448,6 +1448,7 @@ namespace quanoLor.shuju
             if (xz.t)
             {
                 SQLiteDBHelper sd = new SQLiteDBHelper(SQLiteDBHelper.de);
+                SQLiteDBHelper sd2 = new SQLiteDBHelper(SQLiteDBHelper.lizi);
                 for (int i = 0; i < dataGridViewX1.SelectedRows.Count; i++)
                 {
                     string ide = dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString().Trim();
@@ -1456,8 +1457,10 @@ namespace quanoLor.shuju
                     // xz.d is a percentage of the current cost: 110 turns a cost of 50 into 55,
                     // and 90 turns it into 45. Dividing by 100.0 keeps the fraction when d is an
                     // integer, so 95 gives 0.95 rather than 0. Selected heading rows (no mid) are
-                    // skipped.
-                    sd.ExecuteNonQuery("update sm_dm set mcost=mcost*(" + xz.d / 100.0 + ")  where mid ='" + sqlText(dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString()) + "'");
+                    // skipped. Both files get the statement, as decailiao's save writes both.
+                    string s = "update sm_dm set mcost=mcost*(" + xz.d / 100.0 + ")  where mid ='" + sqlText(dataGridViewX1.SelectedRows[i].Cells["mid"].Value.ToString()) + "'";
+                    sd.ExecuteNonQuery(s);
+                    sd2.ExecuteNonQuery(s);
                     }
                 }
                 this.backgroundWorker1.RunWorkerAsync();

@@ -1210,7 +1210,7 @@ namespace quanoLor.shuju
                     // would shrink SelectedRows while it is still being indexed.
                     for (int k = dlist.Count - 1; k >= 0; k--)
                     {
-                        dataGridViewX1.Rows.Remove(dlist[k]);
+                        ((DataTable)dataGridViewX1.DataSource).Rows.Remove(((DataRowView)dlist[k].DataBoundItem).Row);
                     }
                 }
                 catch { }
@@ -1463,6 +1463,11 @@ namespace quanoLor.shuju
 
             if (bid != null)
             {
+                // iRows is -1 until a cell is pressed, and also after a column header is pressed.
+                if (iRows < 0)
+                {
+                    return;
+                }
                 string st = this.giveSort.Text;
 
                 string oid = this.dataGridViewX1.Rows[iRows].Cells[0].Value.ToString();

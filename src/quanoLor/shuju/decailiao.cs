@@ -74,9 +74,9 @@ namespace quanoLor.shuju
            
             // The category list leaves out 礼品 and -1, and the supplier list leaves out empty
             // names.
-            mClassfy.DataSource = sql.ExecuteDataTable("select rtrim(mclassfy) as jsort   from sm_dm  where  mclassfy !='礼品' and mclassfy!='-1'  group   by  mclassfy");
             mClassfy.DisplayMember = "jSort";
             mClassfy.ValueMember = "jSort";
+            mClassfy.DataSource = sql.ExecuteDataTable("select rtrim(mclassfy) as jsort   from sm_dm  where  mclassfy !='礼品' and mclassfy!='-1'  group   by  mclassfy");
             //供应商
             mSupplier2.DataSource = sql.ExecuteDataTable("select rtrim(msupplier) as m  from sm_dm     where msupplier!=''           group by msupplier");
             mSupplier2.DisplayMember = "m";

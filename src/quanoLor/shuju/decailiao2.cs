@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GalnoRa;
+using System.Data.SQLite;
 
 
 namespace quanoLor.shuju
@@ -485,7 +486,7 @@ namespace quanoLor.shuju
                         Random r = new Random();
                         Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
                         mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
-                        sh.ExecuteNonQuery("insert into sm_dm(mid) values('" + mid + "')");
+                        sh.ExecuteNonQuery("insert into sm_dm(mid) values(@mid)", new SQLiteParameter[] { new SQLiteParameter("@mid", mid) });
                     }
                 }
                 else
@@ -498,9 +499,9 @@ namespace quanoLor.shuju
         {
             SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.lizi);
             // Categories 礼品 and -1 are left out; rtrim drops trailing spaces stored in the column.
-            mClassfy.DataSource = sh.ExecuteDataTable("select rtrim(mclassfy) as jsort   from sm_dm  where  mclassfy !='礼品' and mclassfy!='-1'  group   by  mclassfy");
             mClassfy.DisplayMember = "jSort";
             mClassfy.ValueMember = "jSort";
+            mClassfy.DataSource = sh.ExecuteDataTable("select rtrim(mclassfy) as jsort   from sm_dm  where  mclassfy !='礼品' and mclassfy!='-1'  group   by  mclassfy");
 
 
 

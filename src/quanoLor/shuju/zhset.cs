@@ -389,18 +389,18 @@ namespace quanoLor.shuju
 
                     }
                     // A new row is stored only once both system name and formula are filled. It is
-                    // appended after the loaded rows: with 8 rows loaded it gets ord 9. name and
-                    // beizhu come from the text boxes so the row matches the rest of the template.
+                    // numbered after the highest ord of its template: with ords 1, 2, 4 left after a
+                    // delete it gets 5. name and beizhu come from the text boxes so the row matches
+                    // the rest of the template.
                     if (qufei != "" && gs != "")
                     {
-                        string zhi = "values(@mingcheng,@shuoming,@fanchou,@bili,@gongsi,@ord,@class,@name,@beizhu,@beizhu2)";
+                        string zhi = "values(@mingcheng,@shuoming,@fanchou,@bili,@gongsi,(select ifnull(max(ord),0)+1 from sm_f where class=@class),@class,@name,@beizhu,@beizhu2)";
                         uns.ExecuteNonQuery("insert into sm_f(mingcheng,shuoming,fanchou,bili,gongsi,ord,class,name,beizhu,beizhu2) " + zhi, new SQLiteParameter[] {
                             new SQLiteParameter("@mingcheng", qufei),
                             new SQLiteParameter("@shuoming", sm),
                             new SQLiteParameter("@fanchou", fanchou),
                             new SQLiteParameter("@bili", bili),
                             new SQLiteParameter("@gongsi", gs),
-                            new SQLiteParameter("@ord", (iCounts + 1).ToString()),
                             new SQLiteParameter("@class", kid),
                             new SQLiteParameter("@name", this.textBoxX1.Text),
                             new SQLiteParameter("@beizhu", this.textBoxX2.Text),
@@ -412,6 +412,17 @@ namespace quanoLor.shuju
 
             }
 
+        }
+
+        private void dataGridViewX1_CellLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            // Commits a new row's typed cells to dt as the cell is left: after a cell edit in the
+            // new row mono's grid moves into a fresh new row and cancels the pending one (losing
+            // the typed value) unless it is committed by then.
+            if (e.RowIndex >= iCounts)
+            {
+                dataGridViewX1.BindingContext[dt].EndCurrentEdit();
+            }
         }
 
         private void dataGridViewX1_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
