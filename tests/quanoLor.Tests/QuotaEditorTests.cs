@@ -313,6 +313,24 @@ namespace quanoLor.Tests
             });
         }
 
+        [Fact]
+        public void AddDe2MaterialPickerAddsNothingBeforeARowIsPressed()
+        {
+            Run(SQLiteDBHelper.lizi, s =>
+            {
+                string library = s.Library();
+                InLibrary(library, list => Drive<AddDe2>(() => Ui.Call(list, "增加定额ToolStripMenuItem_Click", null, EventArgs.Empty), de =>
+                {
+                    Ui.Get<CheckBox>(de, "checkBoxX1").Checked = true;
+                    Ui.Call(de, "添加材料ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Form picker = Application.OpenForms.OfType<cail2>().Last();
+                    Ui.Call(picker, "加入预算书ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    picker.Close();
+                    Assert.Equal(0, Grid(de, "MainMater").Rows.Count);
+                }));
+            });
+        }
+
         // ---- shared steps -----------------------------------------------------------------
 
         /// <summary>Runs a test on the UI thread with its own trade, materials and machine.</summary>
