@@ -202,6 +202,7 @@ namespace quanoLor.Tests
             Ui.Run(() =>
             {
                 Form f = OpenCatalogue(de);
+                List<string> rest = Names(f).Where(n => n != "空闲" + t).ToList();
                 Select(f, "用中" + t, "空闲" + t);
                 Press(f, Row(f, "name", "空闲" + t));
                 Ui.Answers.Enqueue(DialogResult.Yes);
@@ -214,6 +215,7 @@ namespace quanoLor.Tests
                 Assert.StartsWith("用中" + t + "属于定额中使用的材料，可以修改不能删除", Ui.Messages[1]);
                 Assert.Equal(1, Sql(db, "select * from sm_dm where mid=@p0", used).Rows.Count);
                 Assert.Equal(0, Sql(db, "select * from sm_dm where mid=@p0", free).Rows.Count);
+                Assert.Equal(rest, Names(f)); // before any 刷新
                 Item(f, "刷新ToolStripMenuItem").PerformClick();
                 Idle(f);
                 Assert.DoesNotContain("空闲" + t, Names(f));
@@ -226,32 +228,6 @@ namespace quanoLor.Tests
 
         [Fact]
         public void LibraryDeletesUnusedMaterialAndRefusesOneUsedByAQuota() { DeletesUnusedAndRefusesQuotaMaterial(false); }
-
-        void ListsTheRemainingMaterialsAfterADelete(bool de)
-        {
-            string t = Tag(), db = de ? De : Lizi;
-            foreach (string n in new[] { "留一", "删去", "留二" })
-                Mat(db, "剩类" + t, "", "", "", n + t, "", 10);
-            Ui.Run(() =>
-            {
-                Form f = OpenCatalogue(de);
-                List<string> rest = Names(f).Where(n => n != "删去" + t).ToList();
-                Select(f, "删去" + t);
-                Press(f, Row(f, "name", "删去" + t));
-                Ui.Answers.Enqueue(DialogResult.Yes);
-                if (de)
-                    Ui.Call(f, "删除ToolStripMenuItem_Click", null, EventArgs.Empty); // the item is hidden in cail
-                else
-                    Item(f, "删除ToolStripMenuItem").PerformClick();
-                Assert.Equal(rest, Names(f)); // before any 刷新
-            });
-        }
-
-        [Fact]
-        public void CentreListsExactlyTheRemainingMaterialsAfterADelete() { ListsTheRemainingMaterialsAfterADelete(true); }
-
-        [Fact]
-        public void LibraryListsExactlyTheRemainingMaterialsAfterADelete() { ListsTheRemainingMaterialsAfterADelete(false); }
 
         // ---------- price adjustment (bili) ----------
 
