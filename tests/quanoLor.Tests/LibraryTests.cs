@@ -57,6 +57,16 @@ namespace quanoLor.Tests
             Ui.Call(f, "dataGridViewX1_CellMouseDown", grid, new DataGridViewCellMouseEventArgs(1, row.Index, 0, 0, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0)));
         }
 
+        /// <summary>Fills a new quota's category, trade, name and unit in its editor and saves it.</summary>
+        static void SaveNewQuota(Form d, string name)
+        {
+            Field<ComboBox>(d, "dBigSort").Text = "墙面";
+            ChooseTrade(d, "木工");
+            Field<ComboBox>(d, "dName").Text = name;
+            Field<ComboBox>(d, "dUnit").Text = "m2";
+            Field<Button>(d, "buttonX1").PerformClick();
+        }
+
         /// <summary>Queues a handler for the next modal form; the form is closed even when it fails.</summary>
         static void Dialog(Action<Form> act)
         {
@@ -281,11 +291,7 @@ namespace quanoLor.Tests
                 Dialog(d =>
                 {
                     Assert.IsType<AddDe>(d);
-                    Field<ComboBox>(d, "dBigSort").Text = "墙面";
-                    ChooseTrade(d, "木工");
-                    Field<ComboBox>(d, "dName").Text = name;
-                    Field<ComboBox>(d, "dUnit").Text = "m2";
-                    Field<Button>(d, "buttonX1").PerformClick();
+                    SaveNewQuota(d, name);
                 });
                 Click(f, "增加定额ToolStripMenuItem");
                 Ui.WaitFor(() => Column(f, "dname").Contains(name));
@@ -505,11 +511,7 @@ namespace quanoLor.Tests
                     {
                         Assert.IsType<AddDe2>(d);
                         Assert.Equal(lib, Field<ComboBox>(d, "comboBoxEx3").Text);
-                        Field<ComboBox>(d, "dBigSort").Text = "墙面";
-                        ChooseTrade(d, "木工");
-                        Field<ComboBox>(d, "dName").Text = name;
-                        Field<ComboBox>(d, "dUnit").Text = "m2";
-                        Field<Button>(d, "buttonX1").PerformClick();
+                        SaveNewQuota(d, name);
                     });
                     Click(f, "增加定额ToolStripMenuItem");
                     Ui.WaitFor(() => Column(f, "dname").Contains(name));
