@@ -220,7 +220,7 @@ namespace GalnoRa
                 {
                     int iTempMaxLine = 0;
                     int strWord = (int)Math.Floor(_colWidthList[dgvc.Index] / e.Graphics.MeasureString("正", _printFont).Width);
-                    if (strWord == 0) strWord = 1;
+                    if (strWord < 1) strWord = 1;
                     while (_printString.Length > 0)
                     {
                         iTempMaxLine++;
@@ -302,7 +302,7 @@ namespace GalnoRa
                         {
                             int iTempMaxLine = 0;
                             int strWord = (int)Math.Floor(_colWidthList[dgvc.Index] / e.Graphics.MeasureString("是", _printFont).Width);
-                            if (strWord == 0) strWord = 1;
+                            if (strWord < 1) strWord = 1;
                             while (_printString.Length > 0)
                             {
                                 iTempMaxLine++;

@@ -128,6 +128,15 @@ namespace quanoLor.Tests
                     foreach (DataGridViewCell cell in row.Cells)
                         cell.Value = cell.Value ?? "abc";
                 Assert.Single(Print(new DataGridViewPrinter9(grid), out _));
+
+                // each row fits, but with each added column wide in another row, the room left to share out is below zero
+                DataGridView staggered = Grid("材料", 10);
+                for (int i = 0; i < 10; i++)
+                    staggered.Columns.Add("c" + i, "列" + i);
+                foreach (DataGridViewRow row in staggered.Rows)
+                    foreach (DataGridViewCell cell in row.Cells)
+                        cell.Value = cell.Value ?? (cell.ColumnIndex == row.Index + 3 ? new string('宽', 25) : "a");
+                Assert.NotEmpty(Print(new DataGridViewPrinter9(staggered), out _));
             });
         }
 
