@@ -67,10 +67,16 @@ namespace Galnora
             public override Type BindToType(string assemblyName, string typeName)
             {
                 string asmName = new System.Reflection.AssemblyName(assemblyName).Name;
-                bool allowed = (asmName == "System.Data" || asmName == "mscorlib")
-                    && typeName != "System.DelegateSerializationHolder"
-                    && !typeName.StartsWith("System.Security.")
-                    && !typeName.StartsWith("System.Reflection.");
+                bool allowed = (asmName == "System.Data"
+                        && (typeName == "System.Data.DataSet"
+                            || typeName == "System.Data.SerializationFormat"
+                            || typeName == "System.Data.SchemaSerializationMode"
+                            || typeName == "System.Data.PropertyCollection"))
+                    || (asmName == "mscorlib"
+                        && (typeName == "System.Version"
+                            || typeName == "System.Collections.ArrayList"
+                            || typeName == "System.Collections.BitArray"
+                            || typeName == "System.Collections.Hashtable"));
                 if (!allowed)
                 {
                     throw new System.Runtime.Serialization.SerializationException("不允许的类型: " + typeName);

@@ -153,11 +153,14 @@ namespace quanoLor.Tests
         public void GetDataSetReadsBackDataSetAndRefusesOtherTypes()
         {
             MethodInfo get = App.GetType("Galnora.Program2").GetMethod("GetDataSet");
-            DataSet sent = new DataSet("同步");
-            sent.Tables.Add("材料").Columns.Add("名称");
-            sent.Tables[0].Rows.Add("水泥");
-            DataSet back = (DataSet)get.Invoke(null, new object[] { Bytes(sent) });
-            Assert.Equal("水泥", back.Tables["材料"].Rows[0]["名称"]);
+            foreach (SerializationFormat format in new[] { SerializationFormat.Xml, SerializationFormat.Binary })
+            {
+                DataSet sent = new DataSet("同步") { RemotingFormat = format };
+                sent.Tables.Add("材料").Columns.Add("名称");
+                sent.Tables[0].Rows.Add("水泥");
+                DataSet back = (DataSet)get.Invoke(null, new object[] { Bytes(sent) });
+                Assert.Equal("水泥", back.Tables["材料"].Rows[0]["名称"]);
+            }
             TargetInvocationException refused = Assert.Throws<TargetInvocationException>(() => get.Invoke(null, new object[] { Bytes(new Uri("http://sync.example/")) }));
             Assert.IsType<SerializationException>(refused.InnerException);
         }
