@@ -252,6 +252,7 @@ namespace dranoVia
                              {
                              if (strArr.Length > 0)
                                  {
+                                 Array.Resize(ref strArr, Math.Max(strArr.Length, 17));
                                  //先判断是大类或小类
                                  string xlii="";
                                  string LaiBiel = "";
@@ -547,6 +548,7 @@ namespace dranoVia
                                     {
                                     if (strArr.Length > 0)
                                         {
+                                        Array.Resize(ref strArr, Math.Max(strArr.Length, 16));
                                         //先判断是大类或小类
                                         string s1 = "";
                                         string s2 = "";
@@ -709,6 +711,11 @@ namespace dranoVia
             {
             backgroundWorker1.RunWorkerAsync();
             this.pictureBox1.Visible = false;
+            if (e.Error != null)
+                {
+                MessageBox.Show("定额库导入失败：" + e.Error.Message);
+                return;
+                }
             MessageBox.Show("定额库导入成功！");
             }
 
