@@ -194,7 +194,8 @@ namespace dranoVia
                 catch { }
                 // Only positive quantities are written out, so zero and blank rows never
                 // round-trip.
-                if (!string.IsNullOrEmpty(num) && Convert.ToDouble(num) > 0)
+                double numVal;
+                if (!string.IsNullOrEmpty(num) && double.TryParse(num, out numVal) && numVal > 0)
                 {
                     // shuliang is added to, not reset, so the caller must pass in the starting
                     // value.

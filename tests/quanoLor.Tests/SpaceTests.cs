@@ -261,6 +261,7 @@ namespace quanoLor.Tests
                 Assert.Equal("143.5", Ui.Get<TextBoxX>(f, "textBoxX2").Text);
                 g.Rows[rb].Cells["num"].Value = "x";
                 Assert.Equal("12.35", Ui.Get<TextBoxX>(f, "textBoxX1").Text);
+                Ui.Get<Button>(f, "buttonX3").PerformClick();
                 g.Rows[rb].Cells["num"].Value = "2";
 
                 Ui.Get<Button>(f, "buttonX3").PerformClick();
