@@ -17,7 +17,8 @@ namespace quanoLor.shuju
         private void button1_Click(object sender, EventArgs e)
         { 
           // RunWorkerAsync throws InvalidOperationException if this worker is still busy, so a
-          // second click before the material copy ends raises that exception on the UI thread.
+          // second click before the material copy ends is ignored.
+          if (this.backgroundWorker1.IsBusy) return;
           this.backgroundWorker1.RunWorkerAsync(); 
           
         }
@@ -102,6 +103,7 @@ namespace quanoLor.shuju
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (this.backgroundWorker2.IsBusy) return;
             this.backgroundWorker2.RunWorkerAsync();
         }
 
@@ -120,47 +122,41 @@ namespace quanoLor.shuju
         {
             string dbpath = SQLiteDBHelper.de;
             SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
-            try
+            DataTable dt22 = smDb.Query("select  did,mid,mnum,mgivesort,mmatersort,mwastageratio from sm_d2m").Tables[0];
+            if (dt22.Rows.Count > 0)
             {
-                DataTable dt22 = smDb.Query("select  did,mid,mnum,mgivesort,mmatersort,mwastageratio from sm_d2m").Tables[0];
-                if (dt22.Rows.Count > 0)
+
+                for (int index = 0; index < dt22.Rows.Count; index++)
                 {
-
-                    for (int index = 0; index < dt22.Rows.Count; index++)
-                    {
-                            string query = "insert into sm_d2m(did,mid,mnum,mgivesort,mmatersort,mwastageratio) values" +
-                            "(" + "'" + dt22.Rows[index]["did"].ToString().TrimEnd().Replace("'", "''") + "'"
-                            + "," + "'" + dt22.Rows[index]["mid"].ToString().TrimEnd().Replace("'", "''") + "'"
-                            + "," + "'" + dt22.Rows[index]["mnum"].ToString().TrimEnd().Replace("'", "''") + "'"
-                            + "," + "'" + dt22.Rows[index]["mgivesort"].ToString().TrimEnd().Replace("'", "''") + "'"
-                            + "," + "'" + dt22.Rows[index]["mmatersort"].ToString().Replace("'", "''") + "'"
-                            + "," + "'" + dt22.Rows[index]["mwastageratio"].ToString().TrimEnd().Replace("'", "''") + "')";
-                            db2.ExecuteNonQuery(query, null);
-                            this.Invoke(new MethodInvoker(
-                            () => { label1.Text = index.ToString(); }
-                            ));
-                  }
-                }
-
-
-
+                        string query = "insert into sm_d2m(did,mid,mnum,mgivesort,mmatersort,mwastageratio) values" +
+                        "(" + "'" + dt22.Rows[index]["did"].ToString().TrimEnd().Replace("'", "''") + "'"
+                        + "," + "'" + dt22.Rows[index]["mid"].ToString().TrimEnd().Replace("'", "''") + "'"
+                        + "," + "'" + dt22.Rows[index]["mnum"].ToString().TrimEnd().Replace("'", "''") + "'"
+                        + "," + "'" + dt22.Rows[index]["mgivesort"].ToString().TrimEnd().Replace("'", "''") + "'"
+                        + "," + "'" + dt22.Rows[index]["mmatersort"].ToString().Replace("'", "''") + "'"
+                        + "," + "'" + dt22.Rows[index]["mwastageratio"].ToString().TrimEnd().Replace("'", "''") + "')";
+                        db2.ExecuteNonQuery(query, null);
+                        this.Invoke(new MethodInvoker(
+                        () => { label1.Text = index.ToString(); }
+                        ));
+              }
             }
-            catch { }
-
         }
 
         /// <summary>
-        /// This runs after DoWork ends, whether it finished or threw. e.Error is not read, so the
-        /// text is appended in both cases. It follows the last row number left in the label, e.g.
+        /// This runs after DoWork ends, whether it finished or threw. If it threw, the error is
+        /// shown and no text is appended. It follows the last row number left in the label, e.g.
         /// "499" plus the text.
         /// </summary>
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { MessageBox.Show(e.Error.Message); return; }
             label1.Text+="材料数据同步完成";
         }
 
         private void backgroundWorker2_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) { MessageBox.Show(e.Error.Message); return; }
             label1.Text += "定额数据同步完成";
         }
 
@@ -208,7 +204,7 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void button4_Click_1(object sender, EventArgs e)
@@ -246,7 +242,7 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
 
         }
 
@@ -286,7 +282,7 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void button6_Click(object sender, EventArgs e)
@@ -329,11 +325,12 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void button7_Click(object sender, EventArgs e)
         {
+            if (this.backgroundWorker3.IsBusy) return;
             this.backgroundWorker3.RunWorkerAsync();
         }
 
@@ -369,11 +366,12 @@ namespace quanoLor.shuju
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
         }
 
         private void button8_Click(object sender, EventArgs e)
         {
+            if (this.backgroundWorker4.IsBusy) return;
             this.backgroundWorker4.RunWorkerAsync();
         }
         /// <summary>
@@ -405,11 +403,12 @@ namespace quanoLor.shuju
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
         }
 
         private void button9_Click(object sender, EventArgs e)//更新材料价格信息
         {
+            if (this.backgroundWorker5.IsBusy) return;
             this.backgroundWorker5.RunWorkerAsync();
         }
 
@@ -450,7 +449,7 @@ namespace quanoLor.shuju
                     }
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
         }
     }
 }
