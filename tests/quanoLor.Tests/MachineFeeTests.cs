@@ -195,6 +195,18 @@ namespace quanoLor.Tests
                 Assert.Equal(expected, Convert.ToInt64(l["bid"]));
                 Assert.Equal(1.05, l["bgcost"]);
                 Assert.False(a.Visible);
+
+                // with no level but 99, the numbering starts at 1
+                db.ExecuteNonQuery("create table kept_sm_l as select * from sm_l; delete from sm_l where bid!=99");
+                try
+                {
+                    addysjb first = Ui.Menu<addysjb>("费用", "添加预算级别");
+                    Ui.Get<TextBox>(first, "bname").Text = name + "首";
+                    Ui.Get<Button>(first, "buttonX1").PerformClick();
+                    Ui.Pump();
+                    Assert.Equal(1L, db.ExecuteDataTable("select bid from sm_l where bname='" + name + "首'").Rows[0][0]);
+                }
+                finally { db.ExecuteNonQuery("delete from sm_l; insert into sm_l select * from kept_sm_l; drop table kept_sm_l"); }
             });
         }
 

@@ -81,17 +81,21 @@ namespace quanoLor.shuju
                 // it is 6, so 99 never drives the numbering.
                 DataTable dt1 = sh.ExecuteDataTable("select   bid+1   from sm_l WHERE BID!=99   order by bid desc  limit 1  ");
 
-                // When the query returns no row, the catch keeps id at the constructor's bid.
+                // When the query returns no row, the catch keeps id at the constructor's bid, or
+                // starts the numbering at 1 when no bid was given.
                 try
                 {
                     id = dt1.Rows[0][0].ToString().TrimEnd();
                 }
                 catch
                 {
+                    if (id == null)
+                    {
+                        id = "1";
+                    }
                 }
 
-                // id is null only when no bid was passed and sm_l has no row besides 99. In that
-                // case nothing is inserted and the dialog stays open without a message.
+                // id is always set here, so the first level besides 99 is inserted as well.
                 if (id != null)
                 {
                     if (sh.ExecuteNonQuery("insert into sm_l(bmratio,bmcost,bid, bgratio,bgcost,bwratio,bwcost,bname,bremark) values('"+this.bmratio.Value+"','"+this.bmcost.Value+"','" + id.ToString().Replace("'", "''") + "' ,'" + this.bgratio.Value + "','" + this.bgcost.Value + "','" + this.bwratio.Value + "','" + this.bwcost.Value + "','" + bname.Text.Replace("'", "''") + "','" + bremark.Text.Replace("'", "''") + "')") > 0)
