@@ -395,7 +395,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string ite = " name = '" + dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string ite = " name = '" + sqlText(dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(ite))
             {
                 tabSql.Add(ite);
@@ -412,7 +412,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string ite = " brand = '" + dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string ite = " brand = '" + sqlText(dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(ite))
             {
                 tabSql.Add(ite);
@@ -431,7 +431,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string ite = " mLevel = '" + dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string ite = " mLevel = '" + sqlText(dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(ite))
             {
                 tabSql.Add(ite);
@@ -449,7 +449,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string ite = " model = '" + dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string ite = " model = '" + sqlText(dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(ite))
             {
                 tabSql.Add(ite);
@@ -1389,13 +1389,13 @@ namespace quanoLor.shuju
                     // characters) is cut off. Two spaces in a row produce an empty word, whose
                     // '%%' matches every name.
                     string[] text = this.textBoxX1.Text.Split(' ');
-                    string str = "name like '%" + this.textBoxX1.Text + "%'";
+                    string str = "name like '%" + sqlText(this.textBoxX1.Text) + "%'";
                     if (text.Length > 1)
                     {
                         str = null;
                         for (int i = 0; i < text.Length; i++)
                         {
-                            str = str + "name like '%" + text[i] + "%' and ";
+                            str = str + "name like '%" + sqlText(text[i]) + "%' and ";
                         }
                         str = str.Remove(str.Length - 4);
                     }
