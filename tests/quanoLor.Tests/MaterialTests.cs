@@ -102,6 +102,7 @@ namespace quanoLor.Tests
             Mat(db, cls, "地砖" + t, "抛光" + t, "800" + t, "抛光砖 " + t, "品A" + t, 50);
             Mat(db, cls, "地砖" + t, "仿古" + t, "800" + t, "仿古砖 " + t, "品B" + t, 40);
             Mat(db, cls, "墙砖" + t, "釉面" + t, "300" + t, "釉面砖 " + t, "品A" + t, 30);
+            Mat(db, "别" + cls, "墙砖" + t, "釉面" + t, "300" + t, "O'Neil" + t, "品C" + t, 30);
             Ui.Run(() =>
             {
                 Form f = OpenCatalogue(de);
@@ -126,6 +127,10 @@ namespace quanoLor.Tests
                 Assert.Equal(3, Names(f).Count);
                 Get<TextBox>(f, "textBoxX1").Text = "仿古 " + t;
                 Assert.Equal(new[] { "仿古砖 " + t }, Names(f));
+                Get<TextBox>(f, "textBoxX1").Text = "'Neil" + t;     // a quote in the words, kept through 刷新
+                Item(f, "刷新ToolStripMenuItem").PerformClick();
+                Idle(f);
+                Assert.Equal(new[] { "O'Neil" + t }, Names(f));
                 All(f);
             });
         }

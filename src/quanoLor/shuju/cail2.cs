@@ -1033,7 +1033,7 @@ namespace quanoLor.shuju
                     // With two spaces in a row, Split yields an empty word. Its clause "like '%%'"
                     // matches every non-null name.
                     string[] name = this.textBoxX1.Text.Split(' ');
-                    string ts = "name like '%" + this.textBoxX1.Text + "%'";
+                    string ts = "name like '%" + sqlText(this.textBoxX1.Text) + "%'";
                     if (name.Length > 1)
                     {
 
@@ -1041,7 +1041,7 @@ namespace quanoLor.shuju
 
                         for (int i = 0; i < name.Length; i++)
                         {
-                            ts = ts + "name like '%" + name[i] + "%' and ";
+                            ts = ts + "name like '%" + sqlText(name[i]) + "%' and ";
                         }
                         // Trims the trailing "and " (4 characters). "白 乳胶" becomes "name like
                         // '%白%' and name like '%乳胶%' ".
@@ -1257,7 +1257,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string name = " name = '" + this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string name = " name = '" + sqlText(this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(name))
             {
                 tabSql.Add(name);
@@ -1271,7 +1271,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string name = " brand = '" + this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string name = " brand = '" + sqlText(this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(name))
             {
                 tabSql.Add(name);
@@ -1285,7 +1285,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string name = " mLevel = '" + this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string name = " mLevel = '" + sqlText(this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(name))
             {
                 tabSql.Add(name);
@@ -1300,7 +1300,7 @@ namespace quanoLor.shuju
                 tabSql.RemoveAt(1);
             }
 
-            string name = " model = '" + this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString() + "'";
+            string name = " model = '" + sqlText(this.dataGridViewX1.Rows[iRows].Cells[iColumns].Value.ToString()) + "'";
             if (!tabSql.Contains(name))
             {
                 tabSql.Add(name);
