@@ -466,9 +466,11 @@ namespace quanoLor.Tests
             Ui.Run(() =>
             {
                 Form d = Editor(de);
+                Num(d, "mmarket").Value = 120;                     // typed before any quota price: the ratio stays 1
                 Num(d, "mprofit").Value = 25;
                 Num(d, "mcost").Value = 75;
                 Assert.Equal(100.0, Num(d, "mdinge").Value, 6);   // quota price on value change
+                Assert.Equal(100.0, Num(d, "mmarket").Value, 6);
                 Num(d, "mmarket").Value = 120;                     // market/quota ratio 1.2
                 Num(d, "mdinge").Value = 200;
                 Assert.Equal(240.0, Num(d, "mmarket").Value, 6);

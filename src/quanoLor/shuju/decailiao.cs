@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SQLite;
 using System.Linq;
 using System.Windows.Forms;
 namespace quanoLor.shuju
@@ -54,6 +55,25 @@ namespace quanoLor.shuju
         }
 
         /// <summary>
+        /// Builds an id in the usual form and repeats until neither database holds it yet.
+        /// </summary>
+        private string NewMid()
+        {
+            Random r = new Random();
+            GalnoRa.SQLiteDBHelper dbDe = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.de);
+            GalnoRa.SQLiteDBHelper dbLizi = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.lizi);
+            string id;
+            do
+            {
+                long ii = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
+                id = ((Convert.ToString(ii % r.Next(1000, 9999)) + r.Next(1, 9)));
+            }
+            while (dbDe.ExecuteDataTable("select mid from sm_dm where mid=@mid", new SQLiteParameter[] { new SQLiteParameter("@mid", id) }).Rows.Count > 0
+                || dbLizi.ExecuteDataTable("select mid from sm_dm where mid=@mid", new SQLiteParameter[] { new SQLiteParameter("@mid", id) }).Rows.Count > 0);
+            return id;
+        }
+
+        /// <summary>
         /// Any exception from update() shows the quote message, whatever its cause.
         /// </summary>
         private void buttonX1_Click(object sender, EventArgs e)
@@ -92,9 +112,7 @@ namespace quanoLor.shuju
             // characters.
             if (mid == null)
             {
-                Random r = new Random();
-                long ii = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                mid = ((Convert.ToString(ii % r.Next(1000, 9999)) + r.Next(1, 9)));
+                mid = NewMid();
                 //用于连续添加
                 if (xi)
                 {
@@ -310,9 +328,7 @@ namespace quanoLor.shuju
         /// </summary>
         private void buttonX4_Click(object sender, EventArgs e)
         {
-            Random r = new Random();
-            long ii = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-            mid = ((Convert.ToString(ii % r.Next(1000, 9999)) + r.Next(1, 9)));
+            mid = NewMid();
             //同时在de数据库中创建该材料数据
             GalnoRa.SQLiteDBHelper db2 = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.de);
             db2.ExecuteNonQuery("insert into sm_dm(mid) values('" + mid + "')");
@@ -391,9 +407,7 @@ namespace quanoLor.shuju
                     {
                         // Continuous entry keeps the form contents and prepares a fresh id with
                         // empty rows in both databases, so the next click saves a new record.
-                        Random r = new Random();
-                        long ii = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                        mid = ((Convert.ToString(ii % r.Next(1000, 9999)) + r.Next(1, 9)));
+                        mid = NewMid();
                         GalnoRa.SQLiteDBHelper db2 = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.de);
                         db2.ExecuteNonQuery("insert into sm_dm(mid) values('" + mid + "')");
                         GalnoRa.SQLiteDBHelper db = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.lizi);
@@ -450,8 +464,9 @@ namespace quanoLor.shuju
         private void mmarket_ValueChanged(object sender, EventArgs e)
         {
             // A market price typed by hand changes the ratio held in oldMarket, which update()
-            // stores as mMarket. mdinge must be nonzero for the ratio to hold a number.
-            oldMarket = mmarket.Value / mdinge.Value;
+            // stores as mMarket. A quota price of 0 leaves the ratio as it was.
+            if (mdinge.Value != 0)
+                oldMarket = mmarket.Value / mdinge.Value;
         }
 
         /// <summary>
