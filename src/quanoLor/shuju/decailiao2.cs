@@ -142,6 +142,15 @@ namespace quanoLor.shuju
             return s == null ? null : s.Replace("'", "''");
         }
 
+        /// <summary>
+        /// True when a row with this mid already exists.
+        /// </summary>
+        private static bool MidExists(string id)
+        {
+            SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.lizi);
+            return sh.ExecuteDataTable("select mid from sm_dm where mid=@mid", new SQLiteParameter[] { new SQLiteParameter("@mid", id) }).Rows.Count > 0;
+        }
+
         private void buttonX1_Click(object sender, EventArgs e)
         {
             try
@@ -168,10 +177,14 @@ namespace quanoLor.shuju
             if (mid == null)
             {
                 Random r = new Random();
-                Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                // The remainder lies in 0..9997 and a digit 1–8 is appended, e.g. remainder 437
-                // and digit 5 give "4375".
-                mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+                do
+                {
+                    Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
+                    // The remainder lies in 0..9997 and a digit 1–8 is appended, e.g. remainder 437
+                    // and digit 5 give "4375".
+                    mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+                }
+                while (MidExists(mid));
 
                 if (xi)
                 {
@@ -411,8 +424,12 @@ namespace quanoLor.shuju
             // Save as copy: a fresh id and an empty row come first, then update() writes the
             // current fields into that row, and the record opened keeps its values.
             Random r = new Random();
-            Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-            mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+            do
+            {
+                Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
+                mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+            }
+            while (MidExists(mid));
             if (xi)
             {
                 SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.lizi);
@@ -484,8 +501,12 @@ namespace quanoLor.shuju
                     {
                       
                         Random r = new Random();
-                        Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                        mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+                        do
+                        {
+                            Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
+                            mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+                        }
+                        while (MidExists(mid));
                         sh.ExecuteNonQuery("insert into sm_dm(mid) values(@mid)", new SQLiteParameter[] { new SQLiteParameter("@mid", mid) });
                     }
                 }
@@ -555,8 +576,9 @@ namespace quanoLor.shuju
         private void mmarket_ValueChanged(object sender, EventArgs e)
         {
             // Keeps the ratio in step with a hand-edited market price; update() saves this ratio,
-            // not the price. A standard price of 0 makes the ratio non-finite.
-            oldMarket = mmarket.Value / mdinge.Value;
+            // not the price. A standard price of 0 leaves the ratio as it was.
+            if (mdinge.Value != 0)
+                oldMarket = mmarket.Value / mdinge.Value;
         }
 
         private void mClassfy_TextChanged(object sender, EventArgs e)
