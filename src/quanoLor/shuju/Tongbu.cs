@@ -31,10 +31,9 @@ namespace quanoLor.shuju
 
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dbpath =    AppDomain.CurrentDomain.BaseDirectory +@"smFile\sm.de";
             // A new helper is opened per run against sm.de in the smFile folder under the
             // application directory.
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             // No try here, so an exception leaves the loop and reaches RunWorkerCompleted through
             // e.Error. Rows inserted before the failure stay in the local file.
             DataTable dt22 = smDb.Query("select mid,mclassfy,bigsort,smallsort,msort,mname,mLevel,mBrand,mModel,mSpec,mUnitsf,mUnitsS,mBoxingf,mBoxings,mhit,imgnum,mremark,msupplier,mcost,mprofit,mmarket,mdinge from showdmt(10000,6,7)").Tables[0];
@@ -109,8 +108,7 @@ namespace quanoLor.shuju
 
         private void button5_Click(object sender, EventArgs e)
         {
-            string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             db2.ExecuteNonQuery("insert into sm_dm(mid) values('1')", null);
         }
         /// <summary>
@@ -120,8 +118,7 @@ namespace quanoLor.shuju
         /// <param name="e"></param>
         private void backgroundWorker2_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dbpath = SQLiteDBHelper.de;
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             DataTable dt22 = smDb.Query("select  did,mid,mnum,mgivesort,mmatersort,mwastageratio from sm_d2m").Tables[0];
             if (dt22.Rows.Count > 0)
             {
@@ -174,8 +171,7 @@ namespace quanoLor.shuju
         {
             try
             {
-                string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-                SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+                SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
                 DataTable dt22 = smDb.Query("select mhid,mname,munit,mprice,mprofit,mdeprice,mremprice,msupplier,mremark from sm_mach").Tables[0];
                 if (dt22.Rows.Count > 0)
                 {
@@ -211,8 +207,7 @@ namespace quanoLor.shuju
         {
             try
             {
-                string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-                SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+                SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
                 // Only workers linked to cid 10000 through sm_c2w are copied. wname is trimmed on
                 // the server and again by TrimEnd below.
                 DataTable dt22 = smDb.Query("select sm_w.wid,rtrim(wname) as wname,wProfit,pError,wPrice from sm_w,sm_c2w  where  sm_c2w.wid=sm_w.wid and cid=10000").Tables[0];
@@ -252,8 +247,7 @@ namespace quanoLor.shuju
             {
                 // Budget levels go to the file under dll, not to sm.de like the material, quota,
                 // labour and machinery copies.
-                string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"dll\infoys.dll";
-                SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+                SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.info);
                 // Rows with bid 99 are left out.
                 DataTable dt22 = smDb.Query("select bid, rtrim(bname) as bname,bgcost,bgratio,bwcost,bwratio,bremark from sm_c2bl where cid='10000' and bid!=99").Tables[0];
                 if (dt22.Rows.Count > 0)
@@ -290,8 +284,7 @@ namespace quanoLor.shuju
             try
             {
                 // Fee rates are written to the same file as the budget levels, into table sm_f.
-                string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"dll\infoys.dll";
-                SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+                SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.info);
                 DataTable dt22 = smDb.Query(@"  select mingcheng,neirong,jine,shuoming,fanchou,bili,biaozhun,state,gongsi,ord,class,name,beizhu,beizhu2 from  sm_zhfy where cid=10000").Tables[0];
                 if (dt22.Rows.Count > 0)
                 {  
@@ -340,8 +333,7 @@ namespace quanoLor.shuju
         /// </summary>
         private void backgroundWorker3_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             try
             {
                 DataTable dt22 = smDb.Query("select pid,did,wid,manhour,pprice,perror,pprofit,premark from sm_p").Tables[0];
@@ -381,8 +373,7 @@ namespace quanoLor.shuju
         /// <param name="e"></param>
         private void backgroundWorker4_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             try
             {
                 DataTable dt22 = smDb.Query("select did,mhid,mnum,d2mh from    sm_demach").Tables[0];
@@ -418,8 +409,7 @@ namespace quanoLor.shuju
         /// </summary>
         private void backgroundWorker5_DoWork(object sender, DoWorkEventArgs e)
         {
-            string dbpath = AppDomain.CurrentDomain.BaseDirectory + @"smFile\sm.de";
-            SQLiteDBHelper db2 = new SQLiteDBHelper(dbpath);
+            SQLiteDBHelper db2 = new SQLiteDBHelper(SQLiteDBHelper.de);
             try
             {
                 // The local file is read here and the server is queried per row, so the loop cost
