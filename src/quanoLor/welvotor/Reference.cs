@@ -1,5 +1,6 @@
 namespace quanoLor.welvotor {
     using System.ComponentModel;
+    using System.Xml.Serialization;
     
     
     /// <remarks/>
@@ -58,4 +59,24 @@ namespace quanoLor.welvotor {
             }
         }
     }
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void upTImgCompletedEventHandler(object sender, upTImgCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void urlCompletedEventHandler(object sender, urlCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void getmd5CompletedEventHandler(object sender, getmd5CompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void delCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.3752.0")]
+    public delegate void deldirCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
 }
