@@ -143,12 +143,22 @@ namespace quanoLor.shuju
         }
 
         /// <summary>
-        /// True when a row with this mid already exists.
+        /// Builds an id in the usual form and repeats until no row holds it yet.
         /// </summary>
-        private static bool MidExists(string id)
+        private static string NewMid()
         {
+            Random r = new Random();
             SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.lizi);
-            return sh.ExecuteDataTable("select mid from sm_dm where mid=@mid", new SQLiteParameter[] { new SQLiteParameter("@mid", id) }).Rows.Count > 0;
+            string id;
+            do
+            {
+                Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
+                // The remainder lies in 0..9997 and a digit 1–8 is appended, e.g. remainder 437
+                // and digit 5 give "4375".
+                id = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
+            }
+            while (sh.ExecuteDataTable("select mid from sm_dm where mid=@mid", new SQLiteParameter[] { new SQLiteParameter("@mid", id) }).Rows.Count > 0);
+            return id;
         }
 
         private void buttonX1_Click(object sender, EventArgs e)
@@ -176,15 +186,7 @@ namespace quanoLor.shuju
             // UPDATE by mid and reports failure when no row matches.
             if (mid == null)
             {
-                Random r = new Random();
-                do
-                {
-                    Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                    // The remainder lies in 0..9997 and a digit 1–8 is appended, e.g. remainder 437
-                    // and digit 5 give "4375".
-                    mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
-                }
-                while (MidExists(mid));
+                mid = NewMid();
 
                 if (xi)
                 {
@@ -423,13 +425,7 @@ namespace quanoLor.shuju
         {
             // Save as copy: a fresh id and an empty row come first, then update() writes the
             // current fields into that row, and the record opened keeps its values.
-            Random r = new Random();
-            do
-            {
-                Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
-            }
-            while (MidExists(mid));
+            mid = NewMid();
             if (xi)
             {
                 SQLiteDBHelper sh = new SQLiteDBHelper(SQLiteDBHelper.lizi);
@@ -500,13 +496,7 @@ namespace quanoLor.shuju
                     else
                     {
                       
-                        Random r = new Random();
-                        do
-                        {
-                            Int64 mm = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
-                            mid = Convert.ToString((mm % r.Next(1000, 9999))) + r.Next(1, 9);
-                        }
-                        while (MidExists(mid));
+                        mid = NewMid();
                         sh.ExecuteNonQuery("insert into sm_dm(mid) values(@mid)", new SQLiteParameter[] { new SQLiteParameter("@mid", mid) });
                     }
                 }
