@@ -199,8 +199,7 @@ namespace dranoVia
                 {
                     // shuliang is added to, not reset, so the caller must pass in the starting
                     // value.
-                    try { shuliang += Convert.ToDouble(num); }
-                    catch { }
+                    shuliang += numVal;
                     sb += id + "|" + num + ",";
                 }
             }
