@@ -96,16 +96,13 @@ namespace quanoLor.shuju
                 }
 
                 // id is always set here, so the first level besides 99 is inserted as well.
-                if (id != null)
+                if (sh.ExecuteNonQuery("insert into sm_l(bmratio,bmcost,bid, bgratio,bgcost,bwratio,bwcost,bname,bremark) values('"+this.bmratio.Value+"','"+this.bmcost.Value+"','" + id.ToString().Replace("'", "''") + "' ,'" + this.bgratio.Value + "','" + this.bgcost.Value + "','" + this.bwratio.Value + "','" + this.bwcost.Value + "','" + bname.Text.Replace("'", "''") + "','" + bremark.Text.Replace("'", "''") + "')") > 0)
                 {
-                    if (sh.ExecuteNonQuery("insert into sm_l(bmratio,bmcost,bid, bgratio,bgcost,bwratio,bwcost,bname,bremark) values('"+this.bmratio.Value+"','"+this.bmcost.Value+"','" + id.ToString().Replace("'", "''") + "' ,'" + this.bgratio.Value + "','" + this.bgcost.Value + "','" + this.bwratio.Value + "','" + this.bwcost.Value + "','" + bname.Text.Replace("'", "''") + "','" + bremark.Text.Replace("'", "''") + "')") > 0)
-                    {
-                        this.Close();
-                    }
-                    else
-                    {
-                        MessageBox.Show("添加失败");
-                    }
+                    this.Close();
+                }
+                else
+                {
+                    MessageBox.Show("添加失败");
                 }
             }
         }
