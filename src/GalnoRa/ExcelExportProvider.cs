@@ -125,7 +125,7 @@ namespace GalnoRa
 
                         if (cellValueTypes[nColumnindex].Equals(typeof(string)))
                         {
-                            objArray[flag, nColumnindex] = "'" + dvRow.Cells[dvCol.Name].Value.ToString();
+                            objArray[flag, nColumnindex] = "'" + dvRow.Cells[dvCol.Name].Value;
                         }
                         else
                         {
@@ -156,9 +156,11 @@ namespace GalnoRa
                 worksheet.UsedRange.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlInsideVertical].Weight = 2;
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+                app.Quit();
+                return;
             }
 
 
@@ -214,7 +216,7 @@ namespace GalnoRa
 
                         if (cellValueTypes[nColumnindex].Equals(typeof(string)))
                         {
-                            objArray[flag, nColumnindex] = "'" + dvRow.Cells[dvCol.Name].Value.ToString();
+                            objArray[flag, nColumnindex] = "'" + dvRow.Cells[dvCol.Name].Value;
                         }
                         else
                         {
@@ -245,9 +247,11 @@ namespace GalnoRa
                 worksheet2.UsedRange.Borders[Microsoft.Office.Interop.Excel.XlBordersIndex.xlInsideVertical].Weight = 2;
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
+                app.Quit();
+                return;
             }
 
 

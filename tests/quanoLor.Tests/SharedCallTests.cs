@@ -67,12 +67,21 @@ namespace quanoLor.Tests
             Ui.Run(() =>
             {
                 DataGridView first = Grid("材料", 3), second = Grid("机械", 2);
+                // the blank new-entry row is saved as a blank row
+                second.AllowUserToAddRows = true;
                 string path = TempFile();
                 ExcelExportProvider.ExportToExcel2(first, second, path);
                 List<string> lines = File.ReadAllLines(path).ToList();
                 int gap = lines.IndexOf("");
                 AssertSaved(second, lines.Take(gap).ToArray());
                 AssertSaved(first, lines.Skip(gap + 1).ToArray());
+
+                // a sheet that cannot be filled (a column with no name) is reported and nothing is saved
+                first.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = "备注" });
+                string failed = TempFile();
+                ExcelExportProvider.ExportToExcel2(first, second, failed);
+                Assert.Single(Ui.Messages);
+                Assert.False(File.Exists(failed));
             });
         }
 
