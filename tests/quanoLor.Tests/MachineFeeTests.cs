@@ -257,6 +257,12 @@ namespace quanoLor.Tests
                 Assert.Equal(new object[] { "直接费A", "不参与利润分析费用", "人工费", 0.5, "(t1)*bili", "expr" },
                     new[] { r["shuoming"], r["mingcheng"], r["fanchou"], r["bili"], r["gongsi"], r["beizhu2"] });
 
+                // an edit reached by keyboard after pressing another row (here the new row) is kept
+                Press(z, g.NewRowIndex);
+                g.Rows[1].Cells["sm"].Value = "键盘";
+                Ui.Call(z, "dataGridViewX1_CellEndEdit", g, new DataGridViewCellEventArgs(g.Columns["sm"].Index, 1));
+                Assert.Equal("键盘", Fees(kid).Select("id=" + g.Rows[1].Cells["xuhao"].Value)[0]["shuoming"]);
+
                 Ui.Get<TextBox>(z, "textBoxX1").Text = name;
                 Ui.Get<TextBox>(z, "textBoxX2").Text = "说明";
                 Ui.Get<Button>(z, "buttonX1").PerformClick();
@@ -353,6 +359,15 @@ namespace quanoLor.Tests
                 Assert.Equal(n - 1, Fees(kid).Rows.Count);
                 Assert.Empty(Fees(kid).Select("id=" + id));
                 Assert.Equal(n - 1, g.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow));
+
+                // deleting down to one row still reloads the grid, shading included
+                new SQLiteDBHelper(SQLiteDBHelper.info).ExecuteNonQuery("delete from sm_f where class=@c and ord>2", new[] { new SQLiteParameter("@c", kid) });
+                Press(z, 0);
+                Ui.Answers.Enqueue(DialogResult.Yes);
+                Ui.Get<ToolStripMenuItem>(z, "删除行ToolStripMenuItem").PerformClick();
+                Reloaded(z);
+                Assert.Equal(1, g.Rows.Cast<DataGridViewRow>().Count(x => !x.IsNewRow));
+                Assert.Equal(System.Drawing.Color.FromArgb(233, 244, 251), g.Rows[0].DefaultCellStyle.BackColor);
             });
         }
 

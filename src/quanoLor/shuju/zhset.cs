@@ -197,11 +197,9 @@ namespace quanoLor.shuju
         }
         void install2()
         {
-              // Rows 0–2 are indexed directly, so the grid must already hold three rows here or
-              // this throws. Their ord cells cannot be changed.
-              this.dataGridViewX1.Rows[0].Cells[1].ReadOnly = true;
-              this.dataGridViewX1.Rows[1].Cells[1].ReadOnly = true;
-              this.dataGridViewX1.Rows[2].Cells[1].ReadOnly = true;
+              // The ord cells of the first three rows (as many as the grid holds) cannot be changed.
+              for (int i = 0; i < 3 && i < dataGridViewX1.Rows.Count; i++)
+                  this.dataGridViewX1.Rows[i].Cells[1].ReadOnly = true;
             for (int i = 0; i < dataGridViewX1.Rows.Count; i++)
             {
                 if (i % 2 == 1)
@@ -238,10 +236,9 @@ namespace quanoLor.shuju
             string xuhao = "";
             try
             {
-                // Uses the row last pressed with the mouse, not e.RowIndex. If no row was pressed
-                // (-1) or the row has no id yet, the lookup throws, xuhao stays empty and the edit
-                // is handled as a new row.
-                xuhao = dataGridViewX1.Rows[iRows].Cells["xuhao"].Value.ToString();
+                // Uses the edited row. If it has no id yet, the lookup throws, xuhao stays empty and
+                // the edit is handled as a new row.
+                xuhao = dataGridViewX1.Rows[e.RowIndex].Cells["xuhao"].Value.ToString();
 
             }
             catch
