@@ -589,6 +589,13 @@ namespace quanoLor.Tests
                 Assert.Equal(old, Sql(De, "select mid from sm_d2m where did=@p0", q2).Rows[0][0].ToString());
                 Assert.Equal("新料" + t, upper.Rows[0].Cells["mName"].Value.ToString());
 
+                // a new search drops the catalogue pick, so Replace asks for one again
+                Get<TextBox>(f, "textBox1").Text = "";
+                Click(f, "button3");
+                Click(f, "button4");
+                Assert.Equal("请选择要替换的材料", Ui.Messages.Last());
+                Assert.Equal(target, Sql(De, "select mid from sm_d2m where did=@p0", q1).Rows[0][0].ToString());
+
                 Press(f, 0, "MainMater");
                 bool viewed = false;
                 string name = null;

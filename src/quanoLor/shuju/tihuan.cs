@@ -335,13 +335,12 @@ namespace quanoLor.shuju {
         private void button3_Click(object sender, EventArgs e) {
             // An empty box reloads the whole catalogue. Otherwise names are matched as substrings
             // with LIKE. Only quotes are escaped, so % and _ typed by the user still act as
-            // wildcards.
+            // wildcards. The new result drops the catalogue pick.
+            iRows2 = -1;
             if (textBox1.Text.Length == 0) {
                 SQLiteDBHelper obh = new SQLiteDBHelper(SQLiteDBHelper.de);
                 this.dt2 = obh.ExecuteDataTable(
                 "select * from sm_cai   order by s2,s1,mhit,mSort,mid,name");
-                // Rebinding clears the columns, but iRows2 keeps its old index, which now refers
-                // to the new result.
                 db();
             } else {
                 SQLiteDBHelper obh = new SQLiteDBHelper(SQLiteDBHelper.de);
