@@ -131,6 +131,17 @@ namespace quanoLor.Tests
                     $"sm_w where wid={a} and wname='新'", $"sm_w where wid={b} and wname='旧' and wprice=2",
                     $"sm_mach where mhid='{a}' and mname='新'", $"sm_mach where mhid='{b}' and mname='改'" })
                     Assert.True(Count(de, rows) == 1, rows);
+
+                // a part that fails (here de has lost its machine list) is reported
+                Exec(de, "alter table sm_mach rename to lost_sm_mach");
+                try
+                {
+                    tb again = Ui.Menu<tb>("同步", "同步到最新价格");
+                    Ui.Get<Button>(again, "button1").PerformClick();
+                    Ui.WaitFor(() => Ui.Get<Label>(again, "label9").Text == "同步完成", 60000);
+                }
+                finally { Exec(de, "alter table lost_sm_mach rename to sm_mach"); }
+                Assert.Contains(Ui.Messages, m => m.Contains("sm_mach"));
             });
         }
 

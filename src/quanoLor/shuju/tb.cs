@@ -38,7 +38,7 @@ namespace quanoLor.shuju
         /// </summary>
         private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Any exception in this block is swallowed and ends only this part. The sm_dm part
+            // Any exception in this block is reported and ends only this part. The sm_dm part
             // below still runs, and the completion handler still counts the worker.
             try
             {
@@ -78,9 +78,9 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
             // Reached even when the sm_d2m part threw, since both of its try blocks catch
             // everything.
@@ -138,10 +138,10 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
         }
 
@@ -188,11 +188,11 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
 
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
             // This part is not nested inside the one above, so it runs even when the link part
             // stops on an exception.
@@ -221,7 +221,7 @@ namespace quanoLor.shuju
                     }));
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
         }
 
         /// <summary>
@@ -260,9 +260,9 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
             try
             {
@@ -294,7 +294,7 @@ namespace quanoLor.shuju
                     }));
                 }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
 
         }
 
@@ -338,14 +338,14 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch { }
+                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
             }
-            catch { }
+            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
         }
 
         /// <summary>
         /// Runs on the UI thread once the norm part ends. That happens whether or not it threw,
-        /// since its DoWork swallows exceptions.
+        /// since its DoWork catches exceptions.
         /// </summary>
         private void backgroundWorker4_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
