@@ -282,7 +282,7 @@ namespace dranoVia
                                      }
                                  else
                                      {
-                                     if (strArr[10] == "项||小计")
+                                     if (strArr[10] == "小计")
                                          {
                                          if (XiaoLei != LaiBiel)
                                              {

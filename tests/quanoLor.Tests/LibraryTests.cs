@@ -461,6 +461,11 @@ namespace quanoLor.Tests
                     Assert.Equal(new[] { "02-9" }, Shown(f));
                     Field<ComboBox>(f, "comboBoxEx2").Text = lib;
                     FiltersByTradeCategoryNameAndNumber(f);
+
+                    // a library chosen while 刷新 still reloads is shown once the reload ends
+                    Ui.Call(f, "刷新ToolStripMenuItem_Click", null, EventArgs.Empty);
+                    Field<ComboBox>(f, "comboBoxEx2").Text = other;
+                    Ui.WaitFor(() => Shown(f).SequenceEqual(new[] { "02-9" }));
                 });
             });
         }

@@ -187,6 +187,29 @@ namespace quanoLor.Tests
             });
         }
 
+        [Fact]
+        public void AddDeLinksASubQuotaDoubleClickedInItsQuotaList()
+        {
+            Run(SQLiteDBHelper.de, s =>
+            {
+                string did = s.Seed("定额库"), sub = s.Seed("定额库");
+                DingE list = Ui.Menu<DingE>("定额", "定额中心");
+                Drive<AddDe>(() => Pick(list, did, "修改定额ToolStripMenuItem_Click"), de =>
+                    Drive<DingE>(() => Ui.Call(de, "添加定额ToolStripMenuItem1_Click", null, EventArgs.Empty), picker =>
+                    {
+                        DataGridView grid = Grid(picker, "dataGridViewX1");
+                        Ui.WaitFor(() => grid.Rows.Cast<DataGridViewRow>().Any(r => Convert.ToString(r.Cells["did"].Value) == sub));
+                        DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["did"].Value) == sub);
+                        grid.ClearSelection();
+                        row.Selected = true;
+                        Ui.Call(picker, "dataGridViewX1_CellMouseDown", grid, Mouse(2, row.Index));
+                        Ui.Call(picker, "dataGridViewX1_CellMouseDoubleClick", grid, Mouse(2, row.Index));
+                    }));
+                Assert.Equal(sub, Rows(SQLiteDBHelper.de, "select oid from sm_d2d where did=" + did));
+                Assert.Equal("0", Rows(SQLiteDBHelper.de, "select count(*) from p_ysh where sortname='" + did + "'"));
+            });
+        }
+
         // ---- AddDe2 -----------------------------------------------------------------------
 
         [Fact]
@@ -369,6 +392,8 @@ namespace quanoLor.Tests
             AddMaterial(de, s.Mid3);
             Type(Grid(de, "SubMater"), 0, "mNum", "1");
             Show(de, "ta");
+            // an error rate typed before any hours (cost and total still blank) changes nothing else
+            Type(labour, labour.Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == "9").Index, "pError", "5");
             Type(labour, labour.Rows.Cast<DataGridViewRow>().First(r => r.Cells["wid"].Value.ToString() == s.Wid.ToString()).Index, "manHour", "2");
             Ui.Get<CheckBox>(de, "checkBoxX3").Checked = true;
             Drive<machCenter2>(() => Ui.Call(de, "添加ToolStripMenuItem_Click", null, EventArgs.Empty), f =>

@@ -30,6 +30,21 @@ namespace quanoLor.shuju
             return "null";
         }
 
+        /// <summary>
+        /// True when an item in the local or the sample database, where new items go, has this did.
+        /// </summary>
+        private static bool DidUsed(string did)
+        {
+            foreach (string path in new[] { GalnoRa.SQLiteDBHelper.de, GalnoRa.SQLiteDBHelper.lizi })
+            {
+                if (new GalnoRa.SQLiteDBHelper(path).ExecuteDataTable("select did from sm_d where did=@did", new System.Data.SQLite.SQLiteParameter[] { new System.Data.SQLite.SQLiteParameter("@did", did) }).Rows.Count > 0)
+                {
+                    return true;
+                }
+            }
+            return false;
+        }
+
         private void dbzhucai()
         {
             GalnoRa.SQLiteDBHelper sql = new GalnoRa.SQLiteDBHelper(GalnoRa.SQLiteDBHelper.de);

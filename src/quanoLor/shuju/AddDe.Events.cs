@@ -114,8 +114,12 @@ namespace quanoLor.shuju
             long snowflakeid = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
             // Builds the new item id from the timestamp modulo a random 1000–9998, then appends
             // one random digit 1–8. The remainder is below the divisor, so the id is at most four
-            // digits followed by that one digit.
-            bid = Convert.ToString(snowflakeid % rad.Next(1000, 9999)) + rad.Next(1, 9);
+            // digits followed by that one digit. An id that an item already has is drawn again.
+            do
+            {
+                bid = Convert.ToString(snowflakeid % rad.Next(1000, 9999)) + rad.Next(1, 9);
+            }
+            while (DidUsed(bid));
 
             string num = "0";
             try
@@ -974,8 +978,15 @@ dicz += System.Convert.ToDouble(ManPower.Rows[i].Cells["pCost"].Value) * (1 + Sy
             else if (e.ColumnIndex == 8 || e.ColumnIndex == 6)
             {
                 // Inverse of the total formula: profit% = (total − cost × (1 + error%)) / total ×
-                // 100. Total 137.5, cost 100 and error 10 give 20.
-                ManPower.Rows[e.RowIndex].Cells["pProfit"].Value = ((System.Convert.ToDouble(pTotal) - System.Convert.ToDouble(pCost) * (1 + System.Convert.ToDouble(mError) / 100)) / System.Convert.ToDouble(pTotal) * 100).ToString();
+                // 100. Total 137.5, cost 100 and error 10 give 20. A blank total, cost or error
+                // leaves the profit as it is.
+                try
+                {
+                    ManPower.Rows[e.RowIndex].Cells["pProfit"].Value = ((System.Convert.ToDouble(pTotal) - System.Convert.ToDouble(pCost) * (1 + System.Convert.ToDouble(mError) / 100)) / System.Convert.ToDouble(pTotal) * 100).ToString();
+                }
+                catch
+                {
+                }
             }
         }
 

@@ -178,11 +178,16 @@ namespace quanoLor.shuju
             Random r = new Random();
             // The timestamp digits are read as one long and divided by a random value from 1000 to
             // 9998. The remainder text has a random digit from 1 to 8 appended. With a remainder
-            // of 37 and a digit of 5, bid becomes "375".
+            // of 37 and a digit of 5, bid becomes "375". A bid that an item already has is drawn
+            // again.
             long lnow = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
             // bid is built only from digits here, or from an int in the other constructors. That
             // is why it goes into SQL without SqlText while every typed value is escaped.
-            bid = Convert.ToString(lnow % r.Next(1000, 9999)) + r.Next(1, 9);
+            do
+            {
+                bid = Convert.ToString(lnow % r.Next(1000, 9999)) + r.Next(1, 9);
+            }
+            while (DidUsed(bid));
         }
         /// <summary>
         /// View-only mode. Load hides both buttonX1 and buttonX3 when cha is set, and that check

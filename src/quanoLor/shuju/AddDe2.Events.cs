@@ -43,7 +43,12 @@ namespace quanoLor.shuju
 			// the p_ysh update below uses it.
 			long num = Convert.ToInt64(DateTime.Now.ToString("yyMMddhhssmm"));
 			// The modulo result ranges from 0 to 9997, so bid has between two and five characters.
-			this.bid = Convert.ToString(num % (long)(random.Next(1000, 9999))) + Convert.ToString(random.Next(1, 9));
+			// An id that an item already has is drawn again.
+			do
+			{
+				this.bid = Convert.ToString(num % (long)(random.Next(1000, 9999))) + Convert.ToString(random.Next(1, 9));
+			}
+			while (DidUsed(this.bid));
 			string str = "0";
 			try
 			{
@@ -898,10 +903,17 @@ namespace quanoLor.shuju
 				return;
 			}
 			// Editing column 6 or 8 back-solves profit: (total − cost × (1 + error%)) / total ×
-			// 100. For total 500, cost 400 and error 0, profit is 20.
+			// 100. For total 500, cost 400 and error 0, profit is 20. A blank total, cost or error
+			// leaves the profit as it is.
 			if (e.ColumnIndex == 8 || e.ColumnIndex == 6)
 			{
-				this.ManPower.Rows[e.RowIndex].Cells["pProfit"].Value = ((Convert.ToDouble(text6) - Convert.ToDouble(text3) * (1.0 + Convert.ToDouble(text7) / 100.0)) / Convert.ToDouble(text6) * 100.0).ToString();
+				try
+				{
+					this.ManPower.Rows[e.RowIndex].Cells["pProfit"].Value = ((Convert.ToDouble(text6) - Convert.ToDouble(text3) * (1.0 + Convert.ToDouble(text7) / 100.0)) / Convert.ToDouble(text6) * 100.0).ToString();
+				}
+				catch
+				{
+				}
 			}
 		}
 

@@ -66,8 +66,12 @@ namespace quanoLor.shuju
             // The new id is the 12-digit timestamp number modulo a random value from 1000 to 9998,
             // followed by one random digit from 1 to 8. For example, 123456789012 % 5000 is 9012,
             // and a final digit of 7 gives "90127". The remainder can have as few as one digit, so
-            // the length of the id varies.
-            bid = Convert.ToString((d888 % r1.Next(1000, 9999))) + (r1.Next(1, 9));
+            // the length of the id varies. An id that an item already has is drawn again.
+            do
+            {
+                bid = Convert.ToString((d888 % r1.Next(1000, 9999))) + (r1.Next(1, 9));
+            }
+            while (DidUsed(bid));
         }
         public AddDe2(bool ch, int id)
         {
@@ -129,6 +133,13 @@ namespace quanoLor.shuju
         private static string Esc(string v)
         {
             return v == null ? "" : v.Replace("'", "''");
+        }
+        /// <summary>
+        /// True when an item in the sample database, where this editor stores, has this did.
+        /// </summary>
+        private static bool DidUsed(string did)
+        {
+            return new SQLiteDBHelper(SQLiteDBHelper.lizi).ExecuteDataTable("select did from sm_d where did=@did", new SQLiteParameter[] { new SQLiteParameter("@did", did) }).Rows.Count > 0;
         }
         private void checkBoxX1_CheckedChanged(object sender, EventArgs e)
         {

@@ -70,9 +70,9 @@ namespace quanoLor.shuju
         public static bool check = false;
 
         /// <summary>
-        /// Static, so all windows share the rows loaded last.
+        /// The rows this window loaded, from lizi or de as xi picks.
         /// </summary>
-        public static DataTable table = null;
+        public DataTable table = null;
         /// <summary>
         /// Rows arrive ordered by s2 and then s3. The filter entries sort by the same keys.
         /// </summary>
@@ -133,8 +133,7 @@ namespace quanoLor.shuju
         /// <param name="e"></param>
         private void DingE_Load(object sender, EventArgs e)
         {
-            // Resetting here makes the check below always start a fresh background load instead of
-            // reusing rows from another window.
+            // Resetting here makes the check below always start a fresh background load.
             table = null;
             try
             {
@@ -463,7 +462,7 @@ namespace quanoLor.shuju
         //从数据库中获取定额数据
         private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Runs on a worker thread and only fills the static table. Binding waits for
+            // Runs on a worker thread and only fills the table. Binding waits for
             // RunWorkerCompleted, which runs on the UI thread. xi picks the lizi database,
             // otherwise de.
             if (xi)
@@ -1139,9 +1138,13 @@ namespace quanoLor.shuju
         //双击定额，加入预算或查看定额
         private void dataGridViewX1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // With a target region set, a double click adds the selected rows. Otherwise it opens
-            // the clicked item read-only.
-            if (ysh != "-1")
+            // With a composite item or a target region set, a double click adds the selected rows
+            // as 加入工程 does. Otherwise it opens the clicked item read-only.
+            if (addde)
+            {
+                addysh2();
+            }
+            else if (ysh != "-1")
             {
                 addysh();
             }

@@ -136,8 +136,9 @@ namespace quanoLor.shuju {
             dSort.ValueMember = "s";
             if (ysh != "-1") {
                 dSort.Text = ysh;
+            } else {
+                dSort.Text = "";
             }
-            dSort.Text = "";
         }
         public void datab(string sql) {
             System.Data.DataTable newdata = new System.Data.DataTable();
@@ -782,14 +783,16 @@ namespace quanoLor.shuju {
         }
 
         private void dataGridViewX1_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e) {
-            // A double-click on a header row is ignored. When the window was opened for an area
-            // (ysh is not "-1"), a double-click adds the norm. Otherwise it opens the norm
-            // read-only.
+            // A double-click on a header row is ignored. When the window was opened for a norm
+            // (addde) or an area (ysh is not "-1"), a double-click adds the norm as 加入工程 does.
+            // Otherwise it opens the norm read-only.
             if (e.RowIndex == -1)
             {
                 return;
             }
-            if (ysh != "-1") {
+            if (addde) {
+                addysh2();
+            } else if (ysh != "-1") {
                 addysh();
             } else {
                 int did = Convert.ToInt32(dataGridViewX1.Rows[iRows].Cells["did"].Value);
@@ -802,7 +805,8 @@ namespace quanoLor.shuju {
 
         private void comboBoxEx2_TextChanged(object sender, EventArgs e)
         {
-            if(this.isload)
+            // While 刷新 reloads, the cache is null; the reload's completion filters by this library.
+            if(this.isload && table != null)
             datab("");           
         }
     }
