@@ -33,6 +33,14 @@ namespace quanoLor.shuju
         }
 
         /// <summary>
+        /// Shows a sync part's error on the UI thread; the worker waits until it is closed.
+        /// </summary>
+        private void Report(Exception ex)
+        {
+            this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); }));
+        }
+
+        /// <summary>
         /// Material part: the sm_d2m links first, then the sm_dm price list. Progress goes to
         /// label1.
         /// </summary>
@@ -78,9 +86,9 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+                catch (Exception ex) { Report(ex); }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
             // Reached even when the sm_d2m part threw, since both of its try blocks catch
             // everything.
@@ -138,10 +146,10 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+                catch (Exception ex) { Report(ex); }
 
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
         }
 
@@ -188,11 +196,11 @@ namespace quanoLor.shuju
 
                 }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
 
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
             // This part is not nested inside the one above, so it runs even when the link part
             // stops on an exception.
@@ -221,7 +229,7 @@ namespace quanoLor.shuju
                     }));
                 }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
         }
 
         /// <summary>
@@ -260,9 +268,9 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+                catch (Exception ex) { Report(ex); }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
             try
             {
@@ -294,7 +302,7 @@ namespace quanoLor.shuju
                     }));
                 }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
 
         }
 
@@ -338,9 +346,9 @@ namespace quanoLor.shuju
                     }
 
                 }
-                catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+                catch (Exception ex) { Report(ex); }
             }
-            catch (Exception ex) { this.Invoke(new MethodInvoker(() => { MessageBox.Show(ex.Message); })); }
+            catch (Exception ex) { Report(ex); }
         }
 
         /// <summary>
