@@ -348,6 +348,7 @@ namespace GalnoRa
             }
             catch (Exception)
             {
+                app.Quit();
                 return false;
             }
             finally

@@ -260,12 +260,17 @@ namespace quanoLor.Tests
             // Other libraries' quotas of the trade stay out.
             Field<ComboBox>(f, "dRegion").Text = "油漆工";
             Assert.Equal(new[] { "02-1" }, Shown(f));
+            // An apostrophe is matched as text, here in the trade and then the category.
+            Field<ComboBox>(f, "dRegion").Text = "油漆工'";
+            Assert.Empty(Shown(f));
 
             Field<RadioButton>(f, "radioButton4").Checked = true;
             Field<ComboBox>(f, "dbigsort").Text = "墙面";
             Assert.Equal(new[] { "01-1", "02-1" }, Shown(f));
             Field<ComboBox>(f, "dsmallsort").Text = "涂料";
             Assert.Equal(new[] { "02-1" }, Shown(f));
+            Field<ComboBox>(f, "dbigsort").Text = "墙面'";
+            Assert.Empty(Shown(f));
 
             Field<RadioButton>(f, "radioButton3").Checked = true;
             Field<TextBox>(f, "dname").Text = "甲";

@@ -657,14 +657,14 @@ namespace quanoLor.shuju
                 if (dbigsort.Text != null)
                 {
                     //不为空时,sql语句生成;
-                    string se = "dbigsort='" + dbigsort.Text + "'|s2,s3";
+                    string se = "dbigsort='" + sqlText(dbigsort.Text) + "'|s2,s3";
                     if (!tabSql.Contains(se))
                     {
                         tabSql.Add(se);
                     }
                     // Refills the small-category list with those under the chosen big category,
                     // taken from every library.
-                    DataRow[] f1 = table.Select("dsmallsort is not NULL and dbigsort='" + dbigsort.Text + "'");
+                    DataRow[] f1 = table.Select("dsmallsort is not NULL and dbigsort='" + sqlText(dbigsort.Text) + "'");
                     List<string> lb = new List<string>();
                     dsmallsort.Items.Clear();
                     for (int i = 0; i < f1.Length; i++)
@@ -700,7 +700,7 @@ namespace quanoLor.shuju
             tabSql.Clear();
             if (radioButton4.Checked)
             {
-                string se = "dbigSort='" + dbigsort.Text + "' and dsmallsort='" + dsmallsort.Text + "'|s2 ,s3";
+                string se = "dbigSort='" + sqlText(dbigsort.Text) + "' and dsmallsort='" + sqlText(dsmallsort.Text) + "'|s2 ,s3";
                 if (!tabSql.Contains(se))
                 {
                     tabSql.Add(se);
@@ -728,7 +728,7 @@ namespace quanoLor.shuju
                 if (dRegion.Text != null)
                 {
                     //不为空时,sql语句生成;
-                    string se = "(dregion is null or dregion='" + dRegion.Text + "')|s2 ,s3";
+                    string se = "(dregion is null or dregion='" + sqlText(dRegion.Text) + "')|s2 ,s3";
                     if (!tabSql.Contains(se))
                     {
                         tabSql.Add(se);

@@ -508,12 +508,12 @@ namespace quanoLor.shuju {
             tabSql.Clear();
             if (radioButton4.Checked) {
                 if (dbigsort.Text != null) {
-                    string sqlde = " dbigsort='" + dbigsort.Text + "'|s2,s3";
+                    string sqlde = " dbigsort='" + sqlText(dbigsort.Text) + "'|s2,s3";
                     if (!tabSql.Contains(sqlde))
                         tabSql.Add(sqlde);
                     // The small categories are read from the whole cache, so values from other
                     // libraries with the same big category are also listed.
-                    DataRow[] dr = table.Select("dsmallsort is not NULL and dbigsort='" + dbigsort.Text + "'");
+                    DataRow[] dr = table.Select("dsmallsort is not NULL and dbigsort='" + sqlText(dbigsort.Text) + "'");
                     List<string> s = new List<string>();
                     dsmallsort.Items.Clear();
                     for (int i = 0; i < dr.Length; i++) {
@@ -537,7 +537,7 @@ namespace quanoLor.shuju {
         void GetSmallSort() {
             tabSql.Clear();
             if (radioButton4.Checked) {
-                string sqlde = "dbigSort='" + dbigsort.Text + "' and dsmallsort='" + dsmallsort.Text + "'|s2 ,s3";
+                string sqlde = "dbigSort='" + sqlText(dbigsort.Text) + "' and dsmallsort='" + sqlText(dsmallsort.Text) + "'|s2 ,s3";
                 if (!tabSql.Contains(sqlde))
                     tabSql.Add(sqlde);
 
@@ -556,7 +556,7 @@ namespace quanoLor.shuju {
                 if (dRegion.Text != null) {
                     // Rows with no trade also match, and they are listed with those of the
                     // selected trade.
-                    string sqlde = "(dregion is null or dregion='" + dRegion.Text + "')|s2 ,s3";
+                    string sqlde = "(dregion is null or dregion='" + sqlText(dRegion.Text) + "')|s2 ,s3";
                     if (!tabSql.Contains(sqlde))
                         tabSql.Add(sqlde);
                 }
