@@ -33,7 +33,7 @@ namespace quanoLor.Tests
         static int Quota(string db, string lib, string num, string name, string region = "木工", string big = "大类", string small = "小类")
         {
             int did = ++next;
-            Exec(db, "insert into sm_d(did,dming,dNum,dRegion,dBigSort,dSmallSort,dName,dUnit) values(" + did + ",'" + lib + "','" + num + "','" + region + "','" + big + "','" + small + "','" + name + "','m2')");
+            Exec(db, "insert into sm_d(did,dming,dNum,dRegion,dBigSort,dSmallSort,dName,dUnit) values(" + did + ",'" + lib.Replace("'", "''") + "','" + num + "','" + region + "','" + big + "','" + small + "','" + name + "','m2')");
             return did;
         }
 
@@ -239,7 +239,8 @@ namespace quanoLor.Tests
         {
             Ui.Run(() =>
             {
-                string lib = Unique("中心库");
+                // a quote in the library's name is matched as text
+                string lib = Unique("中心'库");
                 Quota(SQLiteDBHelper.de, lib, "01-1", "甲砖墙", "木工", "墙面", "砖墙");
                 Quota(SQLiteDBHelper.de, lib, "01-2", "甲木地板", "木工", "地面", "木地板");
                 Quota(SQLiteDBHelper.de, lib, "02-1", "乙乳胶漆", "油漆工", "墙面", "涂料");
@@ -440,7 +441,7 @@ namespace quanoLor.Tests
         static string NewLibrary(string prefix)
         {
             string lib = Unique(prefix);
-            Exec(SQLiteDBHelper.lizi, "insert into sm_dku(galnora,x,content,type) values('" + lib + "',9,'','报价定额库')");
+            Exec(SQLiteDBHelper.lizi, "insert into sm_dku(galnora,x,content,type) values('" + lib.Replace("'", "''") + "',9,'','报价定额库')");
             return lib;
         }
 
@@ -450,7 +451,7 @@ namespace quanoLor.Tests
             Ui.Run(() =>
             {
                 string lib = NewLibrary("例子库");
-                string other = NewLibrary("例子别库");
+                string other = NewLibrary("例子'别库");
                 Quota(SQLiteDBHelper.lizi, lib, "01-1", "甲砖墙", "木工", "墙面", "砖墙");
                 Quota(SQLiteDBHelper.lizi, lib, "01-2", "甲木地板", "木工", "地面", "木地板");
                 Quota(SQLiteDBHelper.lizi, lib, "02-1", "乙乳胶漆", "油漆工", "墙面", "涂料");

@@ -121,8 +121,8 @@ namespace quanoLor.shuju
         //转义Sql字符串中的单引号
         private static string sqlText(string s)
         {
-            // Doubles single quotes so a value stays a single SQLite string literal. Null becomes
-            // an empty string.
+            // Doubles single quotes so a value stays a single SQLite or row-filter string literal.
+            // Null becomes an empty string.
             return s == null ? "" : s.Replace("'", "''");
         }
 
@@ -265,11 +265,11 @@ namespace quanoLor.shuju
                     string[] tb = tabsql.Split('|');
                     if (tb.Length > 1)
                     {
-                        dr = table.Select(" dming='" + comboBoxEx2.Text + "'  and " + tb[0], tb[1]);
+                        dr = table.Select(" dming='" + sqlText(comboBoxEx2.Text) + "'  and " + tb[0], tb[1]);
                     }
                     else
                     {
-                        dr = table.Select(" dming='" + comboBoxEx2.Text + "'  and " + tabsql);
+                        dr = table.Select(" dming='" + sqlText(comboBoxEx2.Text) + "'  and " + tabsql);
                     }
                     for (int i = 0; i < dr.Length; i++)
                     {
@@ -279,7 +279,7 @@ namespace quanoLor.shuju
                 }
                 else
                 {
-                    DataRow[] dr = table.Select(" dming='" + comboBoxEx2.Text + "'");
+                    DataRow[] dr = table.Select(" dming='" + sqlText(comboBoxEx2.Text) + "'");
                     for (int i = 0; i < dr.Length; i++)
                     {
 

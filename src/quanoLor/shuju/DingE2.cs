@@ -73,8 +73,8 @@ namespace quanoLor.shuju {
             InitializeComponent();
         }
         private static string sqlText(string value) {
-            // Doubles single quotes so the value can sit inside a quoted SQL literal. For example,
-            // a'b becomes a''b. Null becomes an empty string.
+            // Doubles single quotes so the value can sit inside a quoted SQL or row-filter literal.
+            // For example, a'b becomes a''b. Null becomes an empty string.
             return value == null ? "" : value.Replace("'", "''");
         }
         private void DingE_Load(object sender, EventArgs e) {
@@ -161,15 +161,15 @@ namespace quanoLor.shuju {
                     if (f2d.Length > 1) {
                         // Every filter is always restricted to rows whose dming equals the library
                         // selected in comboBoxEx2.
-                        da =table.Select(" dming='"+((ComboBox)this.comboBoxEx2).Text+"'  and "+ f2d[0], f2d[1]);
+                        da =table.Select(" dming='"+sqlText(((ComboBox)this.comboBoxEx2).Text)+"'  and "+ f2d[0], f2d[1]);
                     } else {
-                        da =table.Select(" dming='"+((ComboBox)this.comboBoxEx2).Text+"'  and " +sqade);
+                        da =table.Select(" dming='"+sqlText(((ComboBox)this.comboBoxEx2).Text)+"'  and " +sqade);
                     }
                     for (int k = 0; k < da.Length; k++) {
                         newdata.Rows.Add(da[k].ItemArray);
                     }
                 } else {
-                     DataRow[] da =table.Select(" dming='"+((ComboBox)this.comboBoxEx2).Text+"'");
+                     DataRow[] da =table.Select(" dming='"+sqlText(((ComboBox)this.comboBoxEx2).Text)+"'");
                     for (int k = 0; k < da.Length; k++) {
                         newdata.Rows.Add(da[k].ItemArray);
                     }
