@@ -197,11 +197,13 @@ namespace quanoLor.shuju
         }
         void install2()
         {
-              // The ord cells of the first three rows (as many as the grid holds) cannot be changed.
-              for (int i = 0; i < 3 && i < dataGridViewX1.Rows.Count; i++)
-                  this.dataGridViewX1.Rows[i].Cells[1].ReadOnly = true;
             for (int i = 0; i < dataGridViewX1.Rows.Count; i++)
             {
+                // The ord cells of the first three rows (as many as the grid holds) cannot be changed.
+                if (i < 3)
+                {
+                    this.dataGridViewX1.Rows[i].Cells[1].ReadOnly = true;
+                }
                 if (i % 2 == 1)
                 {
                     dataGridViewX1.Rows[i].DefaultCellStyle.BackColor = Color.White;
